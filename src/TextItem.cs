@@ -1,0 +1,64 @@
+using System;
+
+/// <summary>
+/// Holds one piece of text for the interpreter; SetValue throws on non-string input, while null is
+/// accepted.
+/// </summary>
+internal sealed class TextItem : TypedValue
+{
+	private string text;
+
+	public string GetText()
+	{
+		return text;
+	}
+
+	public void SetText(string text)
+	{
+		this.text = text;
+	}
+
+	public override object GetValue()
+	{
+		return GetText();
+	}
+
+	public override void SetValue(object a)
+	{
+		SetText((string)a);
+	}
+
+	public override ValueKind Kind()
+	{
+		return ValueKind.Text;
+	}
+
+	/// <summary>
+	/// Takes text from either a Text or a String value; the name is set before the kind check, so
+	/// it changes even when this throws.
+	/// </summary>
+	public override TypedValue Combine(TypedValue a)
+	{
+		SetName(a.GetName());
+		switch (a.Kind())
+		{
+		default:
+			throw new ArgumentOutOfRangeException();
+		case ValueKind.Text:
+			SetText(((TextItem)a).GetText());
+			break;
+		case ValueKind.String:
+			SetText((string)((StringNode)a).GetValue());
+			break;
+		}
+		return this;
+	}
+
+	public override TypedValue Copy()
+	{
+		TextItem item = new TextItem();
+		item.SetText(this.text);
+		item.SetName(this.GetName());
+		return item;
+	}
+}

@@ -1,0 +1,61 @@
+using System;
+
+internal sealed class UInt16Value : TypedValue
+{
+    private UInt16 _val;
+
+    public UInt16 GetValue() { return _val; }
+
+    public void SetValue(UInt16 value) { _val = value; }
+
+    public override object BoxedValue() { return GetValue(); }
+
+    public override void SetValue(object value)
+    {
+        if (value is Int16) { SetValue((UInt16)(Int16)value); return; }
+        if (value is Int32) { SetValue((UInt16)(Int32)value); return; }
+        if (value is Int64) { SetValue((UInt16)(Int64)value); return; }
+        if (value is UInt32) { SetValue((UInt16)(UInt32)value); return; }
+        if (value is UInt64) { SetValue((UInt16)(UInt64)value); return; }
+        if (value is Single) { SetValue((UInt16)(Single)value); return; }
+        if (value is Double) { SetValue((UInt16)(Double)value); return; }
+        SetValue(Convert.ToUInt16(value));
+    }
+
+    public override TypedValue Copy()
+    {
+        UInt16Value cd = new UInt16Value();
+        cd.SetValue(_val);
+        cd.ge(ge());
+        return cd;
+    }
+
+    public override ValueKind GetKind() { return ValueKind.UInt16; }
+
+    public override TypedValue Combine(TypedValue Value)
+    {
+        ge(Value.ge());
+        switch (Value.GetKind())
+        {
+            default:
+                throw new ArgumentOutOfRangeException();
+            case ValueKind.Boolean: SetValue(Convert.ToByte(((BoolValue)(object)Value).xv())); break;
+            case ValueKind.Byte: SetValue((UInt16)((ByteNode)(object)Value).gg()); break;
+            case ValueKind.Int16: SetValue((UInt16)((Counter16)(object)Value).Level()); break;
+            case ValueKind.Int32: SetValue((UInt16)((IXxSource)(object)Value).xx()); break;
+            case ValueKind.SByte: SetValue((UInt16)((SByteVariant)(object)Value).GetValue()); break;
+            case ValueKind.UInt16: SetValue(((UInt16Value)(object)Value).GetValue()); break;
+            case ValueKind.UInt32: SetValue((UInt16)((DoubleValue2)(object)Value).axa()); break;
+            case ValueKind.Int64: SetValue((UInt16)((Int64Node)(object)Value).NumericValue()); break;
+            case ValueKind.Char: SetValue((UInt16)((CharValue2)(object)Value).go()); break;
+            case ValueKind.Enum: SetValue(Convert.ToUInt16(((EnumHolder)(object)Value).ady())); break;
+            case ValueKind.String: SetValue(Convert.ToUInt16(((StringNode)(object)Value).bca())); break;
+            case ValueKind.IntPtr: SetValue((UInt16)((IntPtr)((IXzSource)(object)Value).xz()).ToInt32()); break;
+            case ValueKind.UIntPtr: SetValue((UInt16)((UIntPtr)((UIntPtrNode)(object)Value).NativeValue()).ToUInt32()); break;
+            case ValueKind.Single: SetValue((UInt16)((FloatValue)(object)Value).awy()); break;
+            case ValueKind.Double: SetValue((UInt16)((DoubleValue)(object)Value).atk()); break;
+        }
+        return this;
+    }
+
+}

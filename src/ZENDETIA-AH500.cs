@@ -1,0 +1,1011 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+internal sealed partial class ReflectionInterpreter
+{
+	private void HandleCompare(TypedValue operand)
+	{
+		// Operands are popped in reverse, so the value pushed last is the right-hand side. The
+		// result is pushed as the integer 1 or 0, not as a boolean.
+		TypedValue right = this.bwa();
+		TypedValue left = this.bwa();
+		IXxSource result = new IXxSource();
+		result.xx(this.bft(left, right) ? 1 : 0);
+		this.bif(result);
+	}
+
+	/// <summary>
+	/// Both operands must already be Int64Node values. The unsigned path reads the same 64 bits as
+	/// ulong and stores the result back as long.
+	/// </summary>
+	private static TypedValue Subtract(TypedValue left, TypedValue right, bool checkOverflow, bool isUnsigned)
+	{
+		if (!isUnsigned)
+		{
+			long first = ((Int64Node)left).NumericValue();
+			long second = ((Int64Node)right).NumericValue();
+			// When checkOverflow is set, a result outside the long range throws OverflowException.
+			// Otherwise it wraps, for example long.MinValue - 1 gives long.MaxValue.
+			long difference = checkOverflow ? checked(first - second) : (first - second);
+			Int64Node result = new Int64Node();
+			result.NumericValue(difference);
+			return result;
+		}
+		ulong unsignedFirst = (ulong)((Int64Node)left).NumericValue();
+		ulong unsignedSecond = (ulong)((Int64Node)right).NumericValue();
+		// The unsigned path underflows below zero. Checked, 0 - 1 throws. Unchecked, it gives
+		// ulong.MaxValue, which is stored as -1.
+		ulong unsignedDifference = checkOverflow ? checked(unsignedFirst - unsignedSecond) : (unsignedFirst - unsignedSecond);
+		Int64Node unsignedResult = new Int64Node();
+		unsignedResult.NumericValue((long)unsignedDifference);
+		return unsignedResult;
+	}
+
+	/// <summary>
+	/// Narrows any numeric kind to short, then widens it back to int with the sign kept, because
+	/// int is the narrowest stack slot.
+	/// </summary>
+	private void ConvertToInt16(bool checkOverflow)
+	{
+		TypedValue value = this.bwa();
+		short result;
+		switch (value.Kind())
+		{
+		case ValueKind.Double:
+			result = checkOverflow ? checked((short)((DoubleValue)value).atk()) : (short)((DoubleValue)value).atk();
+			break;
+		case ValueKind.Int32:
+			result = checkOverflow ? checked((short)((IXxSource)value).xx()) : (short)((IXxSource)value).xx();
+			break;
+		case ValueKind.Int64:
+			// Unchecked narrowing keeps only the low 16 bits. For example, 40000 becomes -25536.
+			// Checked, the same value throws OverflowException.
+			result = checkOverflow ? checked((short)((Int64Node)value).NumericValue()) : (short)((Int64Node)value).NumericValue();
+			break;
+		case ValueKind.Enum:
+			// Enum values go through ulong first. A negative signed enum member therefore throws
+			// in ToUInt64, even on the unchecked path.
+			result = checkOverflow ? checked((short)Convert.ToUInt64(((EnumHolder)value).ady())) : (short)Convert.ToUInt64(((EnumHolder)value).ady());
+			break;
+		default:
+			throw new InvalidOperationException();
+		}
+		IXxSource converted = new IXxSource();
+		converted.xx((int)result);
+		this.bif(converted);
+	}
+
+	public object Execute(Stream stream, string name, object[] arguments, Type[] parameterTypes, Type[] genericArguments, object[] extra)
+	{
+		this.bef = stream;
+		this.bft(name, stream);
+		return this.bft(arguments, parameterTypes, genericArguments, extra);
+	}
+
+	private void HandleFinish(TypedValue operand)
+	{
+		this.bfx();
+	}
+
+	/// <summary>
+	/// The reads below are sequential on one BinaryReader, so their order must match the stored
+	/// layout. Each read starts where the previous one stopped.
+	/// </summary>
+	private void LoadMethod(long position, Stream source, string name)
+	{
+		int baseOffset = this.bft();
+		OffsetStream stream = new OffsetStream(source, baseOffset);
+		this.beo = new BinaryReader(stream);
+		// The whole seek-and-read runs under a lock on the base stream. Without it, two loads
+		// sharing a source could interleave their positions.
+		lock (this.beo.BaseStream)
+		{
+			if (name != null)
+			{
+				// A non-null name overrides the position passed in, so that position only matters
+				// for unnamed loads.
+				position = this.bft(name);
+			}
+			this.beo.BaseStream.Seek(position, SeekOrigin.Begin);
+			this.bvi(this.beo);
+			this.beg = this.bvh(this.beo);
+			this.bey = this.bve(this.beo);
+			this.bvx();
+			this.bff = this.bvk(this.beo);
+		}
+	}
+
+	/// <summary>
+	/// Enum operands on either side are first turned into plain Int32 or Int64 values, and the
+	/// method then calls itself again. Any other kind combination throws.
+	/// </summary>
+	private TypedValue ShiftLeft(TypedValue value, TypedValue shift)
+	{
+		if (value.Kind() == ValueKind.Int32)
+		{
+			if (shift.Kind() == ValueKind.Int32)
+			{
+				// C# masks the shift count: the low 5 bits for int and the low 6 bits for long. So
+				// 1 << 33 on an int gives 2, not 0.
+				int result = ((IXxSource)value).xx() << ((IXxSource)shift).xx();
+				IXxSource shifted = new IXxSource();
+				shifted.xx(result);
+				return shifted;
+			}
+			if (shift.Kind() == ValueKind.Enum)
+			{
+				IXxSource amount = new IXxSource();
+				amount.xx(Convert.ToInt32(shift.BoxedValue()));
+				return this.ShiftLeft(value, amount);
+			}
+		}
+		if (value.Kind() == ValueKind.Int64)
+		{
+			if (shift.Kind() == ValueKind.Int32)
+			{
+				long result = ((Int64Node)value).NumericValue() << ((IXxSource)shift).xx();
+				Int64Node shifted = new Int64Node();
+				shifted.NumericValue(result);
+				return shifted;
+			}
+			if (shift.Kind() == ValueKind.Enum)
+			{
+				IXxSource amount = new IXxSource();
+				amount.xx(Convert.ToInt32(shift.BoxedValue()));
+				return this.ShiftLeft(value, amount);
+			}
+		}
+		if (value.Kind() == ValueKind.Enum)
+		{
+			Type underlyingType = Enum.GetUnderlyingType(value.BoxedValue().GetType());
+			// Enums backed by long or ulong are widened to Int64. Every other underlying type is
+			// shifted as Int32.
+			if (underlyingType == typeof(long) || underlyingType == typeof(ulong))
+			{
+				Int64Node wide = new Int64Node();
+				wide.NumericValue(Convert.ToInt64(value.BoxedValue()));
+				return this.ShiftLeft(wide, shift);
+			}
+			IXxSource narrow = new IXxSource();
+			narrow.xx(Convert.ToInt32(value.BoxedValue()));
+			return this.ShiftLeft(narrow, shift);
+		}
+		throw new InvalidOperationException();
+	}
+
+	/// <summary>
+	/// A null value counts as assignable to any target type, including value types.
+	/// </summary>
+	private bool IsAssignableTo(TypedValue value, Type targetType)
+	{
+		if (value.BoxedValue() == null)
+		{
+			return true;
+		}
+		Type type = value.ge() ?? value.BoxedValue().GetType();
+		if (type == targetType || targetType.IsAssignableFrom(type))
+		{
+			return true;
+		}
+		// A COM object counts as assignable when it exposes the target interface, even though its
+		// runtime type does not derive from that interface.
+		if (!type.IsValueType && !targetType.IsValueType && Marshal.IsComObject(value.BoxedValue()))
+		{
+			IntPtr pointer;
+			try
+			{
+				pointer = Marshal.GetComInterfaceForObject(value.BoxedValue(), targetType);
+			}
+			catch (InvalidCastException)
+			{
+				pointer = IntPtr.Zero;
+			}
+			if (pointer != IntPtr.Zero)
+			{
+				try
+				{
+					// GetComInterfaceForObject adds a reference to the interface pointer. That
+					// reference is released here, because only the yes/no answer is needed.
+					Marshal.Release(pointer);
+				}
+				catch
+				{
+				}
+				return true;
+			}
+		}
+		return false;
+	}
+
+	private void HandleObjectOperand(TypedValue operand)
+	{
+		TypedValue value = this.bwa();
+		this.bft(value.BoxedValue());
+	}
+
+	/// <summary>
+	/// A key with no registered binding throws InvalidOperationException. The callback runs before
+	/// the next position is read from the same source.
+	/// </summary>
+	private void DispatchHandler()
+	{
+		int key = this.bes.apv();
+		ReflectionInterpreter.HandlerBinding binding;
+		if (!this.bfj.TryGetValue(key, out binding))
+		{
+			throw new InvalidOperationException(ResourceStrings.GetString(-306396355));
+		}
+		binding.Callback(this.bft(this.bes, binding.Target.GetOwner()));
+		this.bep = this.bes.apt().bum();
+	}
+
+	private void StoreField(TypedValue operand)
+	{
+		object owner;
+		int token = ((IXxSource)operand).xx();
+		FieldInfo field = this.bvq(token);
+		// The value is popped before the target, because the target was pushed first.
+		TypedValue value = this.bwa();
+		TypedValue target = this.bwa();
+		if (target.IsReference())
+		{
+			// For a reference, the value it points at is loaded. For a boxed value type, this
+			// gives a copy that must be written back.
+			owner = this.bfx(target).BoxedValue();
+		}
+		else
+		{
+			owner = target.BoxedValue();
+		}
+		if (owner == null)
+		{
+			throw new NullReferenceException();
+		}
+		TypedValue converted = TypeWrapping.CreateWrapper(value.BoxedValue(), field.FieldType);
+		field.SetValue(owner, converted.BoxedValue());
+		// SetValue on a boxed struct changes only the box. The changed box is stored back through
+		// the reference so the caller sees the new field value.
+		if (target.IsReference() && owner != null && owner.GetType().IsValueType)
+		{
+			this.bvl(target, TypeWrapping.CreateWrapper(owner, null));
+		}
+	}
+
+	private void HandleBinaryOperation(TypedValue operand)
+	{
+		TypedValue right = this.bwa();
+		TypedValue left = this.bwa();
+		this.bif(ReflectionInterpreter.bwn(left, right, false));
+	}
+
+	private void PushConstantFour(TypedValue operand)
+	{
+		IXxSource value = new IXxSource();
+		value.xx(4);
+		this.bif(value);
+	}
+
+	/// <summary>
+	/// Stack order is array, then index, then value, so they are popped in reverse. The index is a
+	/// long, and a value outside the array bounds throws IndexOutOfRangeException.
+	/// </summary>
+	private void StoreInt64Element(TypedValue operand)
+	{
+		object item = this.bwa().BoxedValue();
+		long index = this.bvz();
+		Array array = (Array)this.bwa().BoxedValue();
+		Type elementType = array.GetType().GetElementType();
+		if (elementType == typeof(long))
+		{
+			TypedValue converted = TypeWrapping.CreateWrapper(item, typeof(long));
+			((long[])array)[index] = (long)converted.BoxedValue();
+			return;
+		}
+		if (elementType == typeof(ulong))
+		{
+			TypedValue converted = TypeWrapping.CreateWrapper(item, typeof(ulong));
+			((ulong[])array)[index] = (ulong)converted.BoxedValue();
+			return;
+		}
+		// Enum arrays and any remaining element types go through the general store. Non-enum
+		// arrays are stored as long.
+		if (elementType.IsEnum)
+		{
+			this.bft(elementType, item, index, array);
+			return;
+		}
+		this.bft(typeof(long), item, index, array);
+	}
+
+	/// <summary>
+	/// The pending arguments are pushed in enumeration order before the call, so that order must
+	/// match the method's parameter order.
+	/// </summary>
+	private void CallWithPendingArguments(TypedValue operand)
+	{
+		IXxSource token = (IXxSource)operand;
+		MethodBase method = this.bvt(token.xx());
+		foreach (TypedValue argument in this.bet)
+		{
+			this.bif(argument);
+		}
+		this.bvp(method, false);
+	}
+
+	private void CallMethod(TypedValue operand)
+	{
+		IXxSource token = (IXxSource)operand;
+		MethodBase method = this.bvt(token.xx());
+		this.bvp(method, false);
+	}
+
+	private void ConvertToByteChecked(TypedValue operand)
+	{
+		TypedValue value = this.bwa();
+		byte result;
+		switch (value.Kind())
+		{
+		case ValueKind.Double:
+			result = checked((byte)((DoubleValue)value).atk());
+			break;
+		case ValueKind.Int32:
+			// Under checked, a negative Int32 already throws when cast to uint. Only the range 0
+			// to 255 succeeds; for example, 256 also throws.
+			result = checked((byte)(uint)((IXxSource)value).xx());
+			break;
+		case ValueKind.Int64:
+			result = checked((byte)(ulong)((Int64Node)value).NumericValue());
+			break;
+		case ValueKind.Enum:
+			result = checked((byte)Convert.ToUInt64(((EnumHolder)value).ady()));
+			break;
+		default:
+			throw new InvalidOperationException();
+		}
+		IXxSource converted = new IXxSource();
+		converted.xx((int)result);
+		this.bif(converted);
+	}
+
+	private void HandleInt16(TypedValue operand)
+	{
+		this.bfx(typeof(short));
+	}
+
+	private void StoreByteElement(TypedValue operand)
+	{
+		object item = this.bwa().BoxedValue();
+		long index = this.bvz();
+		Array array = (Array)this.bwa().BoxedValue();
+		Type elementType = array.GetType().GetElementType();
+		if (elementType == typeof(sbyte))
+		{
+			TypedValue converted = TypeWrapping.CreateWrapper(item, typeof(sbyte));
+			((sbyte[])array)[index] = (sbyte)converted.BoxedValue();
+			return;
+		}
+		if (elementType == typeof(byte))
+		{
+			TypedValue converted = TypeWrapping.CreateWrapper(item, typeof(byte));
+			((byte[])array)[index] = (byte)converted.BoxedValue();
+			return;
+		}
+		if (elementType == typeof(bool))
+		{
+			TypedValue converted = TypeWrapping.CreateWrapper(item, typeof(bool));
+			((bool[])array)[index] = (bool)converted.BoxedValue();
+			return;
+		}
+		if (elementType.IsEnum)
+		{
+			this.bft(elementType, item, index, array);
+			return;
+		}
+		this.bft(typeof(sbyte), item, index, array);
+	}
+
+	private void LoadIndirect(Type type)
+	{
+		TypedValue address = this.bwa();
+		this.bif(TypeWrapping.CreateWrapper(this.bfx(address).BoxedValue(), type));
+	}
+
+	private static TypedValue Add(TypedValue left, TypedValue right, bool checkOverflow, bool isUnsigned)
+	{
+		if (!isUnsigned)
+		{
+			long first = ((Int64Node)left).NumericValue();
+			long second = ((Int64Node)right).NumericValue();
+			long sum = checkOverflow ? checked(first + second) : (first + second);
+			Int64Node result = new Int64Node();
+			result.NumericValue(sum);
+			return result;
+		}
+		ulong unsignedFirst = (ulong)((Int64Node)left).NumericValue();
+		ulong unsignedSecond = (ulong)((Int64Node)right).NumericValue();
+		ulong unsignedSum = checkOverflow ? checked(unsignedFirst + unsignedSecond) : (unsignedFirst + unsignedSecond);
+		Int64Node unsignedResult = new Int64Node();
+		unsignedResult.NumericValue((long)unsignedSum);
+		return unsignedResult;
+	}
+
+	private void HandleTypeToken(TypedValue operand)
+	{
+		int token = ((IXxSource)operand).xx();
+		Type type = this.bvr(token);
+		this.bft(type);
+	}
+
+	/// <summary>
+	/// The arguments array must hold at least one element per declared parameter, or indexing
+	/// throws IndexOutOfRangeException.
+	/// </summary>
+	private TypedValue[] PrepareArguments(object[] arguments)
+	{
+		global::ParameterInfo[] parameters = this.beg.bri();
+		int count = parameters.Length;
+		TypedValue[] values = new TypedValue[count];
+		for (int i = 0; i < count; i++)
+		{
+			object argument = arguments[i];
+			Type declaredType = this.bvr(parameters[i].__n904ea61095daa97da80c8520());
+			Type actualType = null;
+			Type elementType = TypeModifiers.UnwrapElementType(declaredType);
+			// For these element types, the declared type is kept even when a runtime argument is
+			// present.
+			if (elementType == NodeHelper.hj || NodeHelper.hn(elementType))
+			{
+				actualType = declaredType;
+			}
+			else
+			{
+				actualType = ((argument != null) ? argument.GetType() : declaredType);
+			}
+			// Only a by-ref parameter rejects a mismatched argument. For a by-value parameter, the
+			// argument is wrapped using its runtime type.
+			if (argument != null && !declaredType.IsAssignableFrom(actualType) && declaredType.IsByRef && !declaredType.GetElementType().IsAssignableFrom(actualType))
+			{
+				throw new ArgumentException(string.Format(ResourceStrings.GetString(-306393892), actualType, declaredType));
+			}
+			values[i] = TypeWrapping.CreateWrapper(argument, actualType);
+		}
+		// For an instance method on a value type, slot 0 is the receiver. It is wrapped in a link
+		// so that changes reach the caller's value rather than a copy.
+		if (!this.beg.brj() && this.bvr(this.beg.brl()).IsValueType)
+		{
+			ComponentLink link = new ComponentLink();
+			link.Inner(values[0]);
+			values[0] = link;
+		}
+		for (int j = 0; j < count; j++)
+		{
+			// Parameters flagged this way are also wrapped in a link. A receiver slot that matches
+			// both checks gets wrapped twice.
+			if (parameters[j].ara())
+			{
+				ComponentLink link = new ComponentLink();
+				link.Inner(values[j]);
+				values[j] = link;
+			}
+		}
+		return values;
+	}
+
+	private void LoadSByteIndirect(TypedValue operand)
+	{
+		this.LoadIndirect(typeof(sbyte));
+	}
+
+	private void ConvertToInt64Checked(TypedValue operand)
+	{
+		TypedValue value = this.bwa();
+		long result;
+		switch (value.Kind())
+		{
+		case ValueKind.Double:
+			result = checked((long)((DoubleValue)value).atk());
+			break;
+		case ValueKind.Int32:
+			// Checked casting of a negative Int32 to uint throws, so only non-negative inputs
+			// succeed here.
+			result = checked((uint)((IXxSource)value).xx());
+			break;
+		case ValueKind.Int64:
+			// Under checked, a negative Int64 throws when cast to ulong. Values above
+			// long.MaxValue also throw when cast back to long.
+			result = checked((long)(ulong)((Int64Node)value).NumericValue());
+			break;
+		case ValueKind.Enum:
+			result = checked((long)Convert.ToUInt64(((EnumHolder)value).ady()));
+			break;
+		default:
+			throw new InvalidOperationException();
+		}
+		Int64Node converted = new Int64Node();
+		converted.NumericValue(result);
+		this.bif(converted);
+	}
+
+	private void PushOperand(TypedValue operand)
+	{
+		this.bif(operand);
+	}
+
+	private void HandleDispatch(TypedValue operand)
+	{
+		this.bia(false);
+	}
+
+	private delegate object InvokeCallback(object target, object[] arguments);
+
+	private delegate void ValueAction(TypedValue value);
+
+	[Serializable]
+	private sealed class TypeReference
+	{
+		private string name;
+
+		private Type type;
+	}
+
+	[Serializable]
+	private sealed class HandlerBinding
+	{
+		public HandlerBinding(TagKey target, ReflectionInterpreter.ValueAction callback)
+		{
+			this.Target = target;
+			this.Callback = callback;
+		}
+
+		public TagKey Target;
+
+		public ReflectionInterpreter.ValueAction Callback;
+	}
+
+	[Serializable]
+	private sealed class ValueComparer<T> : IComparer<KeyValuePair<int, T>>
+	{
+		public ValueComparer(Comparison<T> comparison)
+		{
+			this.comparison = comparison;
+		}
+
+		/// <summary>
+		/// When the values compare equal, the pair with the larger key comes first. This makes the
+		/// order of equal values deterministic.
+		/// </summary>
+		public int Compare(KeyValuePair<int, T> first, KeyValuePair<int, T> second)
+		{
+			int result = this.comparison(first.Value, second.Value);
+			if (result == 0)
+			{
+				return second.Key.CompareTo(first.Key);
+			}
+			return result;
+		}
+
+		private readonly Comparison<T> comparison;
+	}
+
+	[Serializable]
+	private sealed class StackSlot
+	{
+		private uint key;
+
+		private object value;
+	}
+
+	private struct FrameFlags
+	{
+		public bool IsPending;
+	}
+
+	private partial struct MethodKey : IEquatable<ReflectionInterpreter.MethodKey>
+	{
+		/// <summary>
+		/// The hash combines the method and the flag with XOR. Two keys that differ only in the
+		/// flag therefore still get different hashes whenever the flag's hash differs.
+		/// </summary>
+		public override int GetHashCode()
+		{
+			return this.bnv().GetHashCode() ^ this.bwu().GetHashCode();
+		}
+
+		public override bool Equals(object other)
+		{
+			if (other is ReflectionInterpreter.MethodKey)
+			{
+				ReflectionInterpreter.MethodKey key = (ReflectionInterpreter.MethodKey)other;
+				return this.Equals(key);
+			}
+			return false;
+		}
+
+		public bool Equals(ReflectionInterpreter.MethodKey other)
+		{
+			// The method is compared by reference identity, not through MethodBase.Equals. Two
+			// distinct objects describing the same method are different keys.
+			if ((object)this.bnv() == (object)other.bnv() && this.bwu() == other.bwu())
+			{
+				return true;
+			}
+			return false;
+		}
+
+		private MethodBase method;
+
+		private bool option;
+	}
+}
+
+
+internal sealed class CallSlot
+{
+	public Target GetTarget()
+	{
+		return this.target;
+	}
+
+	public void SetTarget(Target value)
+	{
+		this.target = value;
+	}
+
+	public int GetIndex()
+	{
+		return this.index;
+	}
+
+	public void SetIndex(int value)
+	{
+		this.index = value;
+	}
+
+	public SessionFactory GetCallback()
+	{
+		return this.callback;
+	}
+
+	public void SetCallback(SessionFactory value)
+	{
+		this.callback = value;
+	}
+
+	private Target target;
+
+	private int index;
+
+	private SessionFactory callback;
+}
+
+
+/// <summary>
+/// Every member passes itself, and any event arguments, to the interpreter. All form behaviour
+/// lives in the interpreted routines.
+/// </summary>
+public sealed class MainForm3 : Form
+{
+	public MainForm3()
+	{
+		this.InitializeComponent();
+	}
+
+	/// <summary>
+	/// The form instance is the only argument passed.
+	/// </summary>
+	private void RefreshContent()
+	{
+		ResourceLoader.aqo().bwp(ResourceLoader.aqp(), "cnp`CNK'![", new object[]
+		{
+			this
+		});
+	}
+
+	private void HandleFormLoad(object sender, EventArgs e)
+	{
+		ResourceLoader.aqo().bwp(ResourceLoader.aqp(), "i'NEaNK'![", new object[]
+		{
+			this,
+			sender,
+			e
+		});
+	}
+
+	private void HandleLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+	{
+		ResourceLoader.aqo().bwp(ResourceLoader.aqp(), "e6S&pNK'![", new object[]
+		{
+			this,
+			sender,
+			e
+		});
+	}
+
+	private void HandleButtonClick(object sender, EventArgs e)
+	{
+		ResourceLoader.aqo().bwp(ResourceLoader.aqp(), "01(YZNK'![", new object[]
+		{
+			this,
+			sender,
+			e
+		});
+	}
+
+	protected override void Dispose(bool disposing)
+	{
+		ResourceLoader.aqo().bwp(ResourceLoader.aqp(), "/mXHtNK'![", new object[]
+		{
+			this,
+			disposing
+		});
+	}
+
+	private void ApplyText()
+	{
+		ResourceLoader.aqo().bwp(ResourceLoader.aqp(), "$Sm^&NK'![", new object[]
+		{
+			this
+		});
+	}
+
+	private void InitializeComponent()
+	{
+		ResourceLoader.aqo().bwp(ResourceLoader.aqp(), "Pr4P^NK'![", new object[]
+		{
+			this
+		});
+	}
+
+	private string text;
+
+	private IContainer components;
+
+	private TableLayoutPanel tableLayoutPanel;
+
+	private Label label1;
+
+	private Label label2;
+
+	private Label label3;
+
+	private Label label4;
+
+	private Label label5;
+
+	private Label label6;
+
+	private Button button;
+
+	private LinkLabel linkLabel;
+
+	private RichTextBox richTextBox;
+}
+
+
+/// <summary>
+/// The static constructor runs the interpreted initialiser once, before any member of this class is
+/// first used.
+/// </summary>
+internal static class ResourceLookup
+{
+	static ResourceLookup()
+	{
+		ResourceLoader.aqo().bwp(ResourceLoader.aqp(), "/]Wd1NK'![", null);
+	}
+
+	/// <summary>
+	/// This returns the stored list itself, not a copy, so callers' changes affect every later
+	/// lookup.
+	/// </summary>
+	internal static List<DeviceModel> GetAllEntries()
+	{
+		return ResourceLookup.entries;
+	}
+
+	internal static DeviceModel GetFirstEntry()
+	{
+		return ResourceLookup.firstEntry;
+	}
+
+	internal static DeviceModel GetTwelfthEntry()
+	{
+		return ResourceLookup.twelfthEntry;
+	}
+
+	internal static DeviceModel GetThirteenthEntry()
+	{
+		return ResourceLookup.thirteenthEntry;
+	}
+
+	internal static DeviceModel GetSecondEntry()
+	{
+		return ResourceLookup.secondEntry;
+	}
+
+	internal static DeviceModel GetThirdEntry()
+	{
+		return ResourceLookup.thirdEntry;
+	}
+
+	internal static DeviceModel GetFourthEntry()
+	{
+		return ResourceLookup.fourthEntry;
+	}
+
+	internal static DeviceModel GetFifthEntry()
+	{
+		return ResourceLookup.fifthEntry;
+	}
+
+	internal static DeviceModel GetSixthEntry()
+	{
+		return ResourceLookup.sixthEntry;
+	}
+
+	internal static DeviceModel GetSeventhEntry()
+	{
+		return ResourceLookup.seventhEntry;
+	}
+
+	internal static DeviceModel GetEighthEntry()
+	{
+		return ResourceLookup.eighthEntry;
+	}
+
+	internal static DeviceModel GetNinthEntry()
+	{
+		return ResourceLookup.ninthEntry;
+	}
+
+	internal static DeviceModel GetTenthEntry()
+	{
+		return ResourceLookup.tenthEntry;
+	}
+
+	internal static DeviceModel GetEleventhEntry()
+	{
+		return ResourceLookup.eleventhEntry;
+	}
+
+	private static DeviceModel MakeEntry(string first, string second)
+	{
+		return (DeviceModel)ResourceLoader.aqo().bft(ResourceLoader.aqp(), "Tu)_KNK'![", new object[]
+		{
+			first,
+			second
+		});
+	}
+
+	private static DeviceModel MakeKeyedEntry(string first, string second)
+	{
+		return (DeviceModel)ResourceLoader.aqo().bft(ResourceLoader.aqp(), "*8HI5NK'![", new object[]
+		{
+			first,
+			second
+		});
+	}
+
+	private static DeviceModel MakePathEntry(string first, string second)
+	{
+		return (DeviceModel)ResourceLoader.aqo().bft(ResourceLoader.aqp(), "a52`8NK'![", new object[]
+		{
+			first,
+			second
+		});
+	}
+
+	private static DeviceModel MakeNamedEntry(string first, string second)
+	{
+		return (DeviceModel)ResourceLoader.aqo().bft(ResourceLoader.aqp(), "d+F8;NK'![", new object[]
+		{
+			first,
+			second
+		});
+	}
+
+	private static DeviceModel MakeDefaultEntry(string first, string second)
+	{
+		return (DeviceModel)ResourceLoader.aqo().bft(ResourceLoader.aqp(), "f%Q%CNK'![", new object[]
+		{
+			first,
+			second
+		});
+	}
+
+	public static string[] GetNames()
+	{
+		return (string[])ResourceLoader.aqo().bft(ResourceLoader.aqp(), ",Lq^5NK'![", null);
+	}
+
+	public static string GetTitle()
+	{
+		return (string)ResourceLoader.aqo().bft(ResourceLoader.aqp(), "1=qGFNK'![", null);
+	}
+
+	public static bool HasEntry(string name)
+	{
+		return (bool)ResourceLoader.aqo().bft(ResourceLoader.aqp(), "C\"A3'NK'![", new object[]
+		{
+			name
+		});
+	}
+
+	/// <summary>
+	/// The name is passed unchanged to the interpreted routine. Its behaviour for a null or unknown
+	/// name is decided there.
+	/// </summary>
+	public static DeviceModel FindEntry(string name)
+	{
+		return (DeviceModel)ResourceLoader.aqo().bft(ResourceLoader.aqp(), "8(!6UNK'![", new object[]
+		{
+			name
+		});
+	}
+
+	public static DeviceModel FindByKey(string key)
+	{
+		return (DeviceModel)ResourceLoader.aqo().bft(ResourceLoader.aqp(), "K[Yj?NK'![", new object[]
+		{
+			key
+		});
+	}
+
+	public static DeviceModel FindByPath(string path)
+	{
+		return (DeviceModel)ResourceLoader.aqo().bft(ResourceLoader.aqp(), "U=+s\\NK'![", new object[]
+		{
+			path
+		});
+	}
+
+	public static bool Contains(DeviceModel model)
+	{
+		return (bool)ResourceLoader.aqo().bft(ResourceLoader.aqp(), "3:2WbNK'![", new object[]
+		{
+			model
+		});
+	}
+
+	public static bool IsEnabled()
+	{
+		return (bool)ResourceLoader.aqo().bft(ResourceLoader.aqp(), "\"mh/.NK'![", null);
+	}
+
+	public static bool IsReady()
+	{
+		return (bool)ResourceLoader.aqo().bft(ResourceLoader.aqp(), "&+>F;NK'![", null);
+	}
+
+	private static List<DeviceModel> entries;
+
+	private static DeviceModel firstEntry;
+
+	private static DeviceModel secondEntry;
+
+	private static DeviceModel thirdEntry;
+
+	private static DeviceModel fourthEntry;
+
+	private static DeviceModel fifthEntry;
+
+	private static DeviceModel sixthEntry;
+
+	private static DeviceModel seventhEntry;
+
+	private static DeviceModel eighthEntry;
+
+	private static DeviceModel ninthEntry;
+
+	private static DeviceModel tenthEntry;
+
+	private static DeviceModel eleventhEntry;
+
+	private static DeviceModel twelfthEntry;
+
+	private static DeviceModel thirteenthEntry;
+}
