@@ -30,7 +30,7 @@ internal sealed class ArrayItem : ContainerBase
 		this.index = index;
 	}
 
-	public override object GetValue()
+	public override object BoxedValue()
 	{
 		// Array.GetValue(long) throws if the index is out of range or the array has more than one
 		// dimension.
@@ -51,9 +51,9 @@ internal sealed class ArrayItem : ContainerBase
 	/// Only another array element can be copied in; any other kind throws, but the name is already
 	/// taken from the source.
 	/// </summary>
-	public override TypedValue CopyFrom(TypedValue a)
+	public override TypedValue Combine(TypedValue a)
 	{
-		SetName(a.GetName());
+		ge(a.ge());
 		ValueKind kind = a.Kind();
 		if (kind == ValueKind.ArrayElement)
 		{
@@ -66,13 +66,13 @@ internal sealed class ArrayItem : ContainerBase
 		throw new ArgumentOutOfRangeException();
 	}
 
-	public override TypedValue Clone()
+	public override TypedValue Copy()
 	{
 		ArrayItem item = new ArrayItem();
 		item.SetTarget(target);
 		item.SetIndex(index);
 		item.SetOwner(GetOwner());
-		item.SetName(GetName());
+		item.ge(ge());
 		return item;
 	}
 

@@ -20,4 +20,24 @@ internal sealed class EnumHolder : TypedValue
 		}
 		this.enumValue = value;
 	}
+
+	public System.Enum ady()
+	{
+		return this.enumValue;
+	}
+
+	public override object BoxedValue()
+	{
+		return this.ady();
+	}
+
+	public override void SetValue(object value)
+	{
+		this.enumValue = (System.Enum)System.Enum.ToObject(this.enumValue.GetType(), value);
+	}
+
+	public override ValueKind Kind()
+	{
+		return ValueKind.Enum;
+	}
 }

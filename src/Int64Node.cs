@@ -53,7 +53,7 @@ internal sealed class Int64Node : TypedValue
         // The copy keeps both the number and the name.
         Int64Node copy = new Int64Node();
         copy.NumericValue(this.value);
-        copy.Name(Name());
+        copy.ge(ge());
         return copy;
     }
 
@@ -66,21 +66,21 @@ internal sealed class Int64Node : TypedValue
     {
         // The name is taken before the switch, so it changes even when the kind is unsupported and
         // the method throws.
-        Name(other.Name());
+        ge(other.ge());
         switch (other.Kind())
         {
             case ValueKind.Boolean:
                 // A boolean becomes 0 or 1.
-                NumericValue((long)Convert.ToByte(((BoolValue)other).Value()));
+                NumericValue((long)Convert.ToByte(((BoolValue)other).xv()));
                 break;
             case ValueKind.Byte:
-                NumericValue((long)((ByteNode)other).Value());
+                NumericValue((long)((ByteNode)other).gg());
                 break;
             case ValueKind.Int16:
                 NumericValue((long)((Counter16)other).Level());
                 break;
             case ValueKind.Int32:
-                NumericValue((long)((IXxSource)other).Value());
+                NumericValue((long)((IXxSource)other).xx());
                 break;
             case ValueKind.SByte:
                 NumericValue((long)((SByteVariant)other).GetValue());
@@ -89,33 +89,33 @@ internal sealed class Int64Node : TypedValue
                 NumericValue((long)((UInt16Value)other).GetValue());
                 break;
             case ValueKind.UInt32:
-                NumericValue((long)((DoubleValue2)other).Value());
+                NumericValue((long)((DoubleValue2)other).axa());
                 break;
             case ValueKind.Int64:
                 NumericValue(((Int64Node)other).NumericValue());
                 break;
             case ValueKind.Char:
-                NumericValue((long)((CharValue2)other).Value());
+                NumericValue((long)((CharValue2)other).go());
                 break;
             case ValueKind.Enum:
-                NumericValue(Convert.ToInt64((object)((EnumHolder)other).Value()));
+                NumericValue(Convert.ToInt64((object)((EnumHolder)other).ady()));
                 break;
             case ValueKind.String:
                 // The string is parsed as a number; text that is not numeric throws
                 // FormatException.
-                NumericValue(Convert.ToInt64(((StringNode)other).Value()));
+                NumericValue(Convert.ToInt64(((StringNode)other).bca()));
                 break;
             case ValueKind.IntPtr:
-                NumericValue((long)(IntPtr)((IXzSource)other).Value());
+                NumericValue((long)(IntPtr)((IXzSource)other).xz());
                 break;
             case ValueKind.UIntPtr:
                 NumericValue((long)(ulong)((UIntPtrNode)other).NativeValue());
                 break;
             case ValueKind.Single:
-                NumericValue((long)((FloatValue)other).Value());
+                NumericValue((long)((FloatValue)other).awy());
                 break;
             case ValueKind.Double:
-                NumericValue((long)((DoubleValue)other).Value());
+                NumericValue((long)((DoubleValue)other).atk());
                 break;
             default:
                 // A kind not listed here is rejected instead of leaving the old value in place.

@@ -26,12 +26,12 @@ internal sealed class ObjectValue : TypedValue
 
     public override void SetValue(object value) { SetContent(value); }
 
-    public override ValueKind GetKind() { return ValueKind.Struct; }
+    public override ValueKind Kind() { return ValueKind.Struct; }
 
     public override TypedValue Combine(TypedValue Value)
     {
         ge(Value.ge());
-        switch (Value.GetKind())
+        switch (Value.Kind())
         {
             default:
             case ValueKind.Object: SetContent(Value.BoxedValue()); break;

@@ -49,27 +49,27 @@ internal sealed class PrintJob
 
 	private void Prepare()
 	{
-		ResourceLoader.GetInterpreter().Run(ResourceLoader.GetStream(), "<4S!LNK'![", new object[] { this });
+		ResourceLoader.aqo().bwp(ResourceLoader.aqp(), "<4S!LNK'![", new object[] { this });
 	}
 
 	public void PrintFooter()
 	{
-		ResourceLoader.GetInterpreter().Run(ResourceLoader.GetStream(), ")U48&NK'![", new object[] { this });
+		ResourceLoader.aqo().bwp(ResourceLoader.aqp(), ")U48&NK'![", new object[] { this });
 	}
 
 	public void PrintBody()
 	{
-		ResourceLoader.GetInterpreter().Run(ResourceLoader.GetStream(), "ZcnDiNK'![", new object[] { this });
+		ResourceLoader.aqo().bwp(ResourceLoader.aqp(), "ZcnDiNK'![", new object[] { this });
 	}
 
 	private void OnBeginPrint(object sender, PrintEventArgs e)
 	{
-		ResourceLoader.GetInterpreter().Run(ResourceLoader.GetStream(), "qTFkZNK'![", new object[] { this, sender, e });
+		ResourceLoader.aqo().bwp(ResourceLoader.aqp(), "qTFkZNK'![", new object[] { this, sender, e });
 	}
 
 	private void OnPrintPage(object sender, PrintPageEventArgs e)
 	{
-		ResourceLoader.GetInterpreter().Run(ResourceLoader.GetStream(), ":reQVNK'![", new object[] { this, sender, e });
+		ResourceLoader.aqo().bwp(ResourceLoader.aqp(), ":reQVNK'![", new object[] { this, sender, e });
 	}
 
 	private void ComputeRectangle(ref Rectangle rect, int left, int top, int width, int height)
@@ -77,11 +77,11 @@ internal sealed class PrintJob
 		// rect is boxed into args, so changes made by the routine exist only in args[1] until
 		// copied back below.
 		object[] args = new object[] { this, rect, left, top, width, height };
-		ReflectionInterpreter interpreter = ResourceLoader.GetInterpreter();
-		Stream stream = ResourceLoader.GetStream();
+		ReflectionInterpreter interpreter = ResourceLoader.aqo();
+		Stream stream = ResourceLoader.aqp();
 		try
 		{
-			interpreter.Run(stream, "]%r@,NK'![", args);
+			interpreter.bwp(stream, "]%r@,NK'![", args);
 		}
 		finally
 		{
@@ -94,11 +94,11 @@ internal sealed class PrintJob
 	private void DrawTextBox(ref RectangleF rect, string text, Font font, int left, int top, int width, int height, PrintPageEventArgs e)
 	{
 		object[] args = new object[] { this, rect, text, font, left, top, width, height, e };
-		ReflectionInterpreter interpreter = ResourceLoader.GetInterpreter();
-		Stream stream = ResourceLoader.GetStream();
+		ReflectionInterpreter interpreter = ResourceLoader.aqo();
+		Stream stream = ResourceLoader.aqp();
 		try
 		{
-			interpreter.Run(stream, "[,6k(NK'![", args);
+			interpreter.bwp(stream, "[,6k(NK'![", args);
 		}
 		finally
 		{
@@ -108,7 +108,7 @@ internal sealed class PrintJob
 
 	private void DrawHeader(PrintPageEventArgs e)
 	{
-		ResourceLoader.GetInterpreter().Run(ResourceLoader.GetStream(), "'\\SJ,NK'![", new object[] { this, e });
+		ResourceLoader.aqo().bwp(ResourceLoader.aqp(), "'\\SJ,NK'![", new object[] { this, e });
 	}
 
 	/// <summary>
@@ -117,11 +117,11 @@ internal sealed class PrintJob
 	private void CalculateLayout(ref int x, ref int y, ref int width, int left, int top, int height)
 	{
 		object[] args = new object[] { this, x, y, width, left, top, height };
-		ReflectionInterpreter interpreter = ResourceLoader.GetInterpreter();
-		Stream stream = ResourceLoader.GetStream();
+		ReflectionInterpreter interpreter = ResourceLoader.aqo();
+		Stream stream = ResourceLoader.aqp();
 		try
 		{
-			interpreter.Run(stream, "aR\"nINK'![", args);
+			interpreter.bwp(stream, "aR\"nINK'![", args);
 		}
 		finally
 		{
@@ -136,27 +136,27 @@ internal sealed class PrintJob
 	{
 		// The cast throws if the routine returns null or a non-int, because the unboxing must
 		// match exactly.
-		return (int)ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetStream(), "$1<e6NK'![", new object[] { this, first, second, third });
+		return (int)ResourceLoader.aqo().Execute(ResourceLoader.aqp(), "$1<e6NK'![", new object[] { this, first, second, third });
 	}
 
 	private int CalculateHeight(int first, int second, int third)
 	{
-		return (int)ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetStream(), "VWEeuNK'![", new object[] { this, first, second, third });
+		return (int)ResourceLoader.aqo().Execute(ResourceLoader.aqp(), "VWEeuNK'![", new object[] { this, first, second, third });
 	}
 
 	private int CalculateOffset(int first, int second, int third)
 	{
-		return (int)ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetStream(), "D?#TVNK'![", new object[] { this, first, second, third });
+		return (int)ResourceLoader.aqo().Execute(ResourceLoader.aqp(), "D?#TVNK'![", new object[] { this, first, second, third });
 	}
 
 	private void DrawFooter(PrintPageEventArgs e)
 	{
-		ResourceLoader.GetInterpreter().Run(ResourceLoader.GetStream(), "L=_EGNK'![", new object[] { this, e });
+		ResourceLoader.aqo().bwp(ResourceLoader.aqp(), "L=_EGNK'![", new object[] { this, e });
 	}
 
 	private void DrawBody(PrintPageEventArgs e)
 	{
-		ResourceLoader.GetInterpreter().Run(ResourceLoader.GetStream(), "r6UFaNK'![", new object[] { this, e });
+		ResourceLoader.aqo().bwp(ResourceLoader.aqp(), "r6UFaNK'![", new object[] { this, e });
 	}
 
 	/// <summary>
@@ -166,11 +166,11 @@ internal sealed class PrintJob
 	private void DrawTitle(ref int y, PrintPageEventArgs e)
 	{
 		object[] args = new object[] { this, y, e };
-		ReflectionInterpreter interpreter = ResourceLoader.GetInterpreter();
-		Stream stream = ResourceLoader.GetStream();
+		ReflectionInterpreter interpreter = ResourceLoader.aqo();
+		Stream stream = ResourceLoader.aqp();
 		try
 		{
-			interpreter.Run(stream, "2\"ZcgNK'![", args);
+			interpreter.bwp(stream, "2\"ZcgNK'![", args);
 		}
 		finally
 		{
@@ -181,11 +181,11 @@ internal sealed class PrintJob
 	private void DrawSubtitle(ref int y, PrintPageEventArgs e)
 	{
 		object[] args = new object[] { this, y, e };
-		ReflectionInterpreter interpreter = ResourceLoader.GetInterpreter();
-		Stream stream = ResourceLoader.GetStream();
+		ReflectionInterpreter interpreter = ResourceLoader.aqo();
+		Stream stream = ResourceLoader.aqp();
 		try
 		{
-			interpreter.Run(stream, ">6BkGNK'![", args);
+			interpreter.bwp(stream, ">6BkGNK'![", args);
 		}
 		finally
 		{
@@ -198,7 +198,7 @@ internal sealed class PrintJob
 	/// </summary>
 	private void DrawPageNumber(int y, PrintPageEventArgs e)
 	{
-		ResourceLoader.GetInterpreter().Run(ResourceLoader.GetStream(), "C);kjNK'![", new object[] { this, y, e });
+		ResourceLoader.aqo().bwp(ResourceLoader.aqp(), "C);kjNK'![", new object[] { this, y, e });
 	}
 
 	/// <summary>
@@ -296,11 +296,11 @@ internal sealed class PrintJob
 	private void RunSection(string key, ref int y, int index, PrintPageEventArgs e)
 	{
 		object[] args = new object[] { this, y, index, e };
-		ReflectionInterpreter interpreter = ResourceLoader.GetInterpreter();
-		Stream stream = ResourceLoader.GetStream();
+		ReflectionInterpreter interpreter = ResourceLoader.aqo();
+		Stream stream = ResourceLoader.aqp();
 		try
 		{
-			interpreter.Run(stream, key, args);
+			interpreter.bwp(stream, key, args);
 		}
 		finally
 		{
@@ -315,11 +315,11 @@ internal sealed class PrintJob
 	private static void InitializeFields(ref Font titleFont, ref Font headerFont, ref Font bodyFont, ref PrintDocument document, ref string title, ref ArrayList items, ref ArrayList details, ref List<string> lines)
 	{
 		object[] args = new object[] { titleFont, headerFont, bodyFont, document, title, items, details, lines };
-		ReflectionInterpreter interpreter = ResourceLoader.GetInterpreter();
-		Stream stream = ResourceLoader.GetStream();
+		ReflectionInterpreter interpreter = ResourceLoader.aqo();
+		Stream stream = ResourceLoader.aqp();
 		try
 		{
-			interpreter.Run(stream, "$_`Q@NK'![", args);
+			interpreter.bwp(stream, "$_`Q@NK'![", args);
 		}
 		finally
 		{
@@ -336,6 +336,6 @@ internal sealed class PrintJob
 
 	private void Initialize()
 	{
-		ResourceLoader.GetInterpreter().Run(ResourceLoader.GetStream(), "0\"d1)NK'![", new object[] { this });
+		ResourceLoader.aqo().bwp(ResourceLoader.aqp(), "0\"d1)NK'![", new object[] { this });
 	}
 }

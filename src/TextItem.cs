@@ -18,7 +18,7 @@ internal sealed class TextItem : TypedValue
 		this.text = text;
 	}
 
-	public override object GetValue()
+	public override object BoxedValue()
 	{
 		return GetText();
 	}
@@ -39,7 +39,7 @@ internal sealed class TextItem : TypedValue
 	/// </summary>
 	public override TypedValue Combine(TypedValue a)
 	{
-		SetName(a.GetName());
+		ge(a.ge());
 		switch (a.Kind())
 		{
 		default:
@@ -48,7 +48,7 @@ internal sealed class TextItem : TypedValue
 			SetText(((TextItem)a).GetText());
 			break;
 		case ValueKind.String:
-			SetText((string)((StringNode)a).GetValue());
+			SetText((string)((StringNode)a).bca());
 			break;
 		}
 		return this;
@@ -58,7 +58,7 @@ internal sealed class TextItem : TypedValue
 	{
 		TextItem item = new TextItem();
 		item.SetText(this.text);
-		item.SetName(this.GetName());
+		item.ge(this.ge());
 		return item;
 	}
 }

@@ -30,12 +30,12 @@ internal sealed class UInt16Value : TypedValue
         return cd;
     }
 
-    public override ValueKind GetKind() { return ValueKind.UInt16; }
+    public override ValueKind Kind() { return ValueKind.UInt16; }
 
     public override TypedValue Combine(TypedValue Value)
     {
         ge(Value.ge());
-        switch (Value.GetKind())
+        switch (Value.Kind())
         {
             default:
                 throw new ArgumentOutOfRangeException();

@@ -21,7 +21,7 @@ internal sealed class UIntPtrNode : TypedValue
     {
         UIntPtrNode copy = new UIntPtrNode();
         copy.NativeValue(this.value);
-        copy.Name(Name());
+        copy.ge(ge());
         return copy;
     }
 
@@ -45,25 +45,25 @@ internal sealed class UIntPtrNode : TypedValue
     public override TypedValue Combine(TypedValue other)
     {
         // The name is copied first, so a throwing conversion below still leaves the new name.
-        Name(other.Name());
+        ge(other.ge());
         switch (other.Kind())
         {
             case ValueKind.UIntPtr:
                 NativeValue(((UIntPtrNode)other).NativeValue());
                 break;
             case ValueKind.Byte:
-                NativeValue((UIntPtr)(uint)((ByteNode)other).Value());
+                NativeValue((UIntPtr)(uint)((ByteNode)other).gg());
                 break;
             case ValueKind.Int32:
                 // A negative int sign-extends through ulong, e.g. -1 becomes 0xFFFFFFFFFFFFFFFF,
                 // which a 32-bit process rejects with OverflowException.
-                NativeValue((UIntPtr)(ulong)((IXxSource)other).Value());
+                NativeValue((UIntPtr)(ulong)((IXxSource)other).xx());
                 break;
             case ValueKind.UInt16:
                 NativeValue((UIntPtr)(uint)((UInt16Value)other).GetValue());
                 break;
             case ValueKind.UInt32:
-                NativeValue((UIntPtr)((DoubleValue2)other).Value());
+                NativeValue((UIntPtr)((DoubleValue2)other).axa());
                 break;
             case ValueKind.Int64:
                 // A negative long wraps through ulong in the same way before the native-size
@@ -71,22 +71,22 @@ internal sealed class UIntPtrNode : TypedValue
                 NativeValue((UIntPtr)(ulong)((Int64Node)other).NumericValue());
                 break;
             case ValueKind.Char:
-                NativeValue((UIntPtr)((CharValue2)other).Value());
+                NativeValue((UIntPtr)((CharValue2)other).go());
                 break;
             case ValueKind.String:
-                NativeValue((UIntPtr)((StringNode)other).Value());
+                NativeValue((UIntPtr)((StringNode)other).bca());
                 break;
             case ValueKind.Single:
                 // The fraction is dropped on the way to ulong, so 3.7 becomes 3.
-                NativeValue((UIntPtr)(ulong)((FloatValue)other).Value());
+                NativeValue((UIntPtr)(ulong)((FloatValue)other).awy());
                 break;
             case ValueKind.Double:
-                NativeValue((UIntPtr)(ulong)((DoubleValue)other).Value());
+                NativeValue((UIntPtr)(ulong)((DoubleValue)other).atk());
                 break;
             case ValueKind.Enum:
                 // Convert.ToUInt64 throws OverflowException for an enum member with a negative
                 // value.
-                NativeValue(new UIntPtr(Convert.ToUInt64((object)((EnumHolder)other).Value())));
+                NativeValue(new UIntPtr(Convert.ToUInt64((object)((EnumHolder)other).ady())));
                 break;
             default:
                 // Kinds with no case here, such as Boolean, Int16 and IntPtr, throw instead of

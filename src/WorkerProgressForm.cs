@@ -131,7 +131,7 @@ public sealed partial class WorkerProgressForm : Form
         Stream stream = ResourceLoader.aqp();
         try
         {
-            interpreter.bwp(stream, "", args);
+            interpreter.bwp(stream, "c7Hq2NK'![", args);
         }
         finally
         {

@@ -80,7 +80,7 @@ internal sealed partial class ReflectionInterpreter
 		this.bif(converted);
 	}
 
-	public object Execute(Stream stream, string name, object[] arguments, Type[] parameterTypes, Type[] genericArguments, object[] extra)
+	public object Execute(Stream stream, string name, object[] arguments, Type[] parameterTypes = null, Type[] genericArguments = null, object[] extra = null)
 	{
 		this.bef = stream;
 		this.bft(name, stream);
@@ -874,7 +874,7 @@ internal static class ResourceLookup
 
 	private static DeviceModel MakeEntry(string first, string second)
 	{
-		return (DeviceModel)ResourceLoader.aqo().bft(ResourceLoader.aqp(), "Tu)_KNK'![", new object[]
+		return (DeviceModel)ResourceLoader.aqo().Execute(ResourceLoader.aqp(), "Tu)_KNK'![", new object[]
 		{
 			first,
 			second
@@ -883,7 +883,7 @@ internal static class ResourceLookup
 
 	private static DeviceModel MakeKeyedEntry(string first, string second)
 	{
-		return (DeviceModel)ResourceLoader.aqo().bft(ResourceLoader.aqp(), "*8HI5NK'![", new object[]
+		return (DeviceModel)ResourceLoader.aqo().Execute(ResourceLoader.aqp(), "*8HI5NK'![", new object[]
 		{
 			first,
 			second
@@ -892,7 +892,7 @@ internal static class ResourceLookup
 
 	private static DeviceModel MakePathEntry(string first, string second)
 	{
-		return (DeviceModel)ResourceLoader.aqo().bft(ResourceLoader.aqp(), "a52`8NK'![", new object[]
+		return (DeviceModel)ResourceLoader.aqo().Execute(ResourceLoader.aqp(), "a52`8NK'![", new object[]
 		{
 			first,
 			second
@@ -901,7 +901,7 @@ internal static class ResourceLookup
 
 	private static DeviceModel MakeNamedEntry(string first, string second)
 	{
-		return (DeviceModel)ResourceLoader.aqo().bft(ResourceLoader.aqp(), "d+F8;NK'![", new object[]
+		return (DeviceModel)ResourceLoader.aqo().Execute(ResourceLoader.aqp(), "d+F8;NK'![", new object[]
 		{
 			first,
 			second
@@ -910,7 +910,7 @@ internal static class ResourceLookup
 
 	private static DeviceModel MakeDefaultEntry(string first, string second)
 	{
-		return (DeviceModel)ResourceLoader.aqo().bft(ResourceLoader.aqp(), "f%Q%CNK'![", new object[]
+		return (DeviceModel)ResourceLoader.aqo().Execute(ResourceLoader.aqp(), "f%Q%CNK'![", new object[]
 		{
 			first,
 			second
@@ -919,17 +919,17 @@ internal static class ResourceLookup
 
 	public static string[] GetNames()
 	{
-		return (string[])ResourceLoader.aqo().bft(ResourceLoader.aqp(), ",Lq^5NK'![", null);
+		return (string[])ResourceLoader.aqo().Execute(ResourceLoader.aqp(), ",Lq^5NK'![", null);
 	}
 
 	public static string GetTitle()
 	{
-		return (string)ResourceLoader.aqo().bft(ResourceLoader.aqp(), "1=qGFNK'![", null);
+		return (string)ResourceLoader.aqo().Execute(ResourceLoader.aqp(), "1=qGFNK'![", null);
 	}
 
 	public static bool HasEntry(string name)
 	{
-		return (bool)ResourceLoader.aqo().bft(ResourceLoader.aqp(), "C\"A3'NK'![", new object[]
+		return (bool)ResourceLoader.aqo().Execute(ResourceLoader.aqp(), "C\"A3'NK'![", new object[]
 		{
 			name
 		});
@@ -941,7 +941,7 @@ internal static class ResourceLookup
 	/// </summary>
 	public static DeviceModel FindEntry(string name)
 	{
-		return (DeviceModel)ResourceLoader.aqo().bft(ResourceLoader.aqp(), "8(!6UNK'![", new object[]
+		return (DeviceModel)ResourceLoader.aqo().Execute(ResourceLoader.aqp(), "8(!6UNK'![", new object[]
 		{
 			name
 		});
@@ -949,7 +949,7 @@ internal static class ResourceLookup
 
 	public static DeviceModel FindByKey(string key)
 	{
-		return (DeviceModel)ResourceLoader.aqo().bft(ResourceLoader.aqp(), "K[Yj?NK'![", new object[]
+		return (DeviceModel)ResourceLoader.aqo().Execute(ResourceLoader.aqp(), "K[Yj?NK'![", new object[]
 		{
 			key
 		});
@@ -957,7 +957,7 @@ internal static class ResourceLookup
 
 	public static DeviceModel FindByPath(string path)
 	{
-		return (DeviceModel)ResourceLoader.aqo().bft(ResourceLoader.aqp(), "U=+s\\NK'![", new object[]
+		return (DeviceModel)ResourceLoader.aqo().Execute(ResourceLoader.aqp(), "U=+s\\NK'![", new object[]
 		{
 			path
 		});
@@ -965,7 +965,7 @@ internal static class ResourceLookup
 
 	public static bool Contains(DeviceModel model)
 	{
-		return (bool)ResourceLoader.aqo().bft(ResourceLoader.aqp(), "3:2WbNK'![", new object[]
+		return (bool)ResourceLoader.aqo().Execute(ResourceLoader.aqp(), "3:2WbNK'![", new object[]
 		{
 			model
 		});
@@ -973,12 +973,12 @@ internal static class ResourceLookup
 
 	public static bool IsEnabled()
 	{
-		return (bool)ResourceLoader.aqo().bft(ResourceLoader.aqp(), "\"mh/.NK'![", null);
+		return (bool)ResourceLoader.aqo().Execute(ResourceLoader.aqp(), "\"mh/.NK'![", null);
 	}
 
 	public static bool IsReady()
 	{
-		return (bool)ResourceLoader.aqo().bft(ResourceLoader.aqp(), "&+>F;NK'![", null);
+		return (bool)ResourceLoader.aqo().Execute(ResourceLoader.aqp(), "&+>F;NK'![", null);
 	}
 
 	private static List<DeviceModel> entries;

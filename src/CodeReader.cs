@@ -1,0 +1,22 @@
+using System.IO;
+
+/// <summary>
+/// Reads a routine's code: an opcode, then the operand its handler's kind says.
+/// </summary>
+internal sealed class CodeReader : BinaryReader
+{
+	public CodeReader(byte[] code)
+		: base(new OffsetStream(new MemoryStream(code, false), 0))
+	{
+	}
+
+	public int apv()
+	{
+		return this.ReadInt16();
+	}
+
+	public OffsetStream apt()
+	{
+		return (OffsetStream)this.BaseStream;
+	}
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// The kind of operand that follows an opcode in a routine's code.
+/// </summary>
+internal enum Owner
+{
+	None,
+	Int32,
+	Token
+}

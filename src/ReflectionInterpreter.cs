@@ -1,0 +1,459 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Reflection.Emit;
+using System.Runtime.ExceptionServices;
+
+/// <summary>
+/// Runs a routine from a routine stream: the stream's header holds the member table (types, then
+/// methods and fields by declaring type and metadata token; a token is an index into it) and the
+/// key index; each routine holds its header, descriptor, locals and code.
+/// </summary>
+internal sealed partial class ReflectionInterpreter
+{
+	/// <summary>
+	/// Calls the method whose token follows with the routine's own arguments; it has no CIL twin.
+	/// </summary>
+	internal const short CallWithPendingArgumentsCode = 0xF0;
+
+	private Stream bef;
+
+	private BinaryReader beo;
+
+	private RoutineDescriptor beg;
+
+	private TypedValue[] bey;
+
+	private byte[] bff;
+
+	private CodeReader bes;
+
+	private long bep;
+
+	private readonly Dictionary<int, ReflectionInterpreter.HandlerBinding> bfj = new Dictionary<int, ReflectionInterpreter.HandlerBinding>();
+
+	private TypedValue[] bet;
+
+	private Stack<TypedValue> stack;
+
+	private bool finished;
+
+	private string[] typeNames;
+
+	private int[] methodTable;
+
+	private int[] fieldTable;
+
+	private Dictionary<string, long> routinePositions;
+
+	public ReflectionInterpreter()
+	{
+		// cgt: pops two values and pushes 1 when the left one is greater, else 0.
+		this.Register(OpCodes.Cgt.Value, Owner.None, this.HandleCompare);
+		this.Register(OpCodes.Ret.Value, Owner.None, this.HandleFinish);
+		// throw: pops the exception object and throws it.
+		this.Register(OpCodes.Throw.Value, Owner.None, this.HandleObjectOperand);
+		this.Register(OpCodes.Stfld.Value, Owner.Token, this.StoreField);
+		// mul: pops two values and pushes their product.
+		this.Register(OpCodes.Mul.Value, Owner.None, this.HandleBinaryOperation);
+		this.Register(OpCodes.Ldc_I4_4.Value, Owner.None, this.PushConstantFour);
+		this.Register(OpCodes.Stelem_I8.Value, Owner.None, this.StoreInt64Element);
+		this.Register(ReflectionInterpreter.CallWithPendingArgumentsCode, Owner.Token, this.CallWithPendingArguments);
+		this.Register(OpCodes.Call.Value, Owner.Token, this.CallMethod);
+		// conv.ovf.u1.un: the value is read as unsigned before it is narrowed.
+		this.Register(OpCodes.Conv_Ovf_U1_Un.Value, Owner.None, this.ConvertToByteChecked);
+		// ldelem.i2: pops an index and an array and pushes the element as a short.
+		this.Register(OpCodes.Ldelem_I2.Value, Owner.None, this.HandleInt16);
+		this.Register(OpCodes.Stelem_I1.Value, Owner.None, this.StoreByteElement);
+		// newarr: pops a length and pushes a new array of the token's type.
+		this.Register(OpCodes.Newarr.Value, Owner.Token, this.HandleTypeToken);
+		this.Register(OpCodes.Ldind_I1.Value, Owner.None, this.LoadSByteIndirect);
+		// conv.ovf.i8.un: the value is read as unsigned before it is converted.
+		this.Register(OpCodes.Conv_Ovf_I8_Un.Value, Owner.None, this.ConvertToInt64Checked);
+		// ldc.i4: pushes its Int32 operand.
+		this.Register(OpCodes.Ldc_I4.Value, Owner.Int32, this.PushOperand);
+		// div: pops two values and pushes the quotient.
+		this.Register(OpCodes.Div.Value, Owner.None, this.HandleDispatch);
+		this.Register(OpCodes.Add.Value, Owner.None, operand => this.AddValues(false, false));
+		this.Register(OpCodes.Add_Ovf.Value, Owner.None, operand => this.AddValues(true, false));
+		this.Register(OpCodes.Add_Ovf_Un.Value, Owner.None, operand => this.AddValues(true, true));
+		this.Register(OpCodes.Sub.Value, Owner.None, operand => this.SubtractValues(false, false));
+		this.Register(OpCodes.Sub_Ovf.Value, Owner.None, operand => this.SubtractValues(true, false));
+		this.Register(OpCodes.Sub_Ovf_Un.Value, Owner.None, operand => this.SubtractValues(true, true));
+		this.Register(OpCodes.Conv_I2.Value, Owner.None, operand => this.ConvertToInt16(false));
+		this.Register(OpCodes.Conv_Ovf_I2.Value, Owner.None, operand => this.ConvertToInt16(true));
+		this.Register(OpCodes.Shl.Value, Owner.None, this.HandleShiftLeft);
+		this.Register(OpCodes.Castclass.Value, Owner.Token, this.HandleCastClass);
+	}
+
+	/// <summary>
+	/// The last three arguments of Execute are optional; this is its form for routines without a
+	/// result.
+	/// </summary>
+	public void bwp(Stream stream, string name, object[] arguments)
+	{
+		this.Execute(stream, name, arguments);
+	}
+
+	private void Register(short code, Owner owner, ReflectionInterpreter.ValueAction callback)
+	{
+		this.bfj.Add(code, new ReflectionInterpreter.HandlerBinding(new TagKey(code, owner), callback));
+	}
+
+	#region Loading
+
+	private void bft(string name, Stream stream)
+	{
+		this.LoadMethod(0, stream, name);
+	}
+
+	/// <summary>
+	/// Reads the stream's header and returns the offset where the routines start.
+	/// </summary>
+	private int bft()
+	{
+		this.bef.Position = 0;
+		BinaryReader reader = new BinaryReader(this.bef);
+		this.typeNames = new string[reader.ReadInt32()];
+		for (int i = 0; i < this.typeNames.Length; i++)
+		{
+			this.typeNames[i] = reader.ReadString();
+		}
+		this.methodTable = ReflectionInterpreter.ReadMemberTable(reader);
+		this.fieldTable = ReflectionInterpreter.ReadMemberTable(reader);
+		int count = reader.ReadInt32();
+		this.routinePositions = new Dictionary<string, long>(count);
+		for (int i = 0; i < count; i++)
+		{
+			this.routinePositions.Add(reader.ReadString(), reader.ReadInt64());
+		}
+		return (int)this.bef.Position;
+	}
+
+	/// <summary>
+	/// Each member is a pair: the token of its declaring type, then its metadata token.
+	/// </summary>
+	private static int[] ReadMemberTable(BinaryReader reader)
+	{
+		int[] table = new int[reader.ReadInt32() * 2];
+		for (int i = 0; i < table.Length; i++)
+		{
+			table[i] = reader.ReadInt32();
+		}
+		return table;
+	}
+
+	private long bft(string name)
+	{
+		return this.routinePositions[name];
+	}
+
+	/// <summary>
+	/// The header holds the routine's own key.
+	/// </summary>
+	private void bvi(BinaryReader reader)
+	{
+		reader.ReadString();
+	}
+
+	private RoutineDescriptor bvh(BinaryReader reader)
+	{
+		global::ParameterInfo[] parameters = new global::ParameterInfo[reader.ReadInt32()];
+		for (int i = 0; i < parameters.Length; i++)
+		{
+			parameters[i] = new global::ParameterInfo(reader.ReadInt32(), reader.ReadBoolean());
+		}
+		return new RoutineDescriptor(parameters, reader.ReadBoolean(), reader.ReadInt32());
+	}
+
+	private TypedValue[] bve(BinaryReader reader)
+	{
+		TypedValue[] locals = new TypedValue[reader.ReadInt32()];
+		for (int i = 0; i < locals.Length; i++)
+		{
+			locals[i] = TypeWrapping.CreateWrapper(null, this.bvr(reader.ReadInt32()));
+		}
+		return locals;
+	}
+
+	private byte[] bvk(BinaryReader reader)
+	{
+		return reader.ReadBytes(reader.ReadInt32());
+	}
+
+	private void bvx()
+	{
+		this.stack = new Stack<TypedValue>();
+		this.finished = false;
+		this.bep = 0;
+	}
+
+	private Type bvr(int token)
+	{
+		return Type.GetType(this.typeNames[token], true);
+	}
+
+	private MethodBase bvt(int token)
+	{
+		return this.bvr(this.methodTable[token * 2]).Module.ResolveMethod(this.methodTable[token * 2 + 1]);
+	}
+
+	private FieldInfo bvq(int token)
+	{
+		return this.bvr(this.fieldTable[token * 2]).Module.ResolveField(this.fieldTable[token * 2 + 1]);
+	}
+
+	#endregion
+
+	#region Running
+
+	/// <summary>
+	/// Runs the loaded routine and returns the value it leaves, or null. By-ref arguments get their
+	/// new values back in the caller's array.
+	/// </summary>
+	private object bft(object[] arguments, Type[] parameterTypes, Type[] genericArguments, object[] extra)
+	{
+		this.bet = this.PrepareArguments(arguments);
+		this.bes = new CodeReader(this.bff);
+		while (!this.finished && this.bep < this.bff.Length)
+		{
+			this.DispatchHandler();
+		}
+		global::ParameterInfo[] parameters = this.beg.bri();
+		for (int i = 0; i < parameters.Length; i++)
+		{
+			if (parameters[i].ara())
+			{
+				arguments[i] = this.bfx(this.bet[i]).BoxedValue();
+			}
+		}
+		return (this.stack.Count > 0) ? this.bwa().BoxedValue() : null;
+	}
+
+	private void bfx()
+	{
+		this.finished = true;
+	}
+
+	private TypedValue bwa()
+	{
+		return this.stack.Pop();
+	}
+
+	private void bif(TypedValue value)
+	{
+		this.stack.Push(value);
+	}
+
+	private TypedValue bft(CodeReader reader, Owner owner)
+	{
+		if (owner == Owner.None)
+		{
+			return null;
+		}
+		IXxSource operand = new IXxSource();
+		operand.xx(reader.ReadInt32());
+		return operand;
+	}
+
+	/// <summary>
+	/// Pops the arguments, then the target unless the method is static or a constructor to create
+	/// an object with, and invokes the method. By-ref results are written back through their links.
+	/// </summary>
+	private void bvp(MethodBase method, bool createsObject)
+	{
+		System.Reflection.ParameterInfo[] parameters = method.GetParameters();
+		TypedValue[] popped = new TypedValue[parameters.Length];
+		object[] values = new object[parameters.Length];
+		for (int i = parameters.Length - 1; i >= 0; i--)
+		{
+			popped[i] = this.bwa();
+			values[i] = popped[i].BoxedValue();
+		}
+		object target = (createsObject || method.IsStatic) ? null : this.bwa().BoxedValue();
+		object result;
+		try
+		{
+			result = createsObject ? ((ConstructorInfo)method).Invoke(values) : method.Invoke(target, values);
+		}
+		catch (TargetInvocationException exception)
+		{
+			ExceptionDispatchInfo.Capture(exception.InnerException).Throw();
+			throw;
+		}
+		for (int i = 0; i < parameters.Length; i++)
+		{
+			if (parameters[i].ParameterType.IsByRef && popped[i].IsReference())
+			{
+				this.bvl(popped[i], TypeWrapping.CreateWrapper(values[i], parameters[i].ParameterType));
+			}
+		}
+		Type resultType = createsObject ? method.DeclaringType : ((MethodInfo)method).ReturnType;
+		if (resultType != typeof(void))
+		{
+			this.bif(TypeWrapping.CreateWrapper(result, resultType));
+		}
+	}
+
+	#endregion
+
+	#region Values
+
+	/// <summary>
+	/// The value a reference points at.
+	/// </summary>
+	private TypedValue bfx(TypedValue reference)
+	{
+		ComponentLink link = reference as ComponentLink;
+		if (link != null)
+		{
+			return link.Inner();
+		}
+		return TypeWrapping.CreateWrapper(reference.BoxedValue(), reference.ge());
+	}
+
+	/// <summary>
+	/// Stores a value through a reference.
+	/// </summary>
+	private void bvl(TypedValue reference, TypedValue value)
+	{
+		ComponentLink link = reference as ComponentLink;
+		if (link != null)
+		{
+			link.Inner(value);
+			return;
+		}
+		reference.SetValue(value.BoxedValue());
+	}
+
+	private long bvz()
+	{
+		return Convert.ToInt64(this.bwa().BoxedValue());
+	}
+
+	private bool bft(TypedValue left, TypedValue right)
+	{
+		return Comparer.Default.Compare(left.BoxedValue(), right.BoxedValue()) > 0;
+	}
+
+	private void bft(object value)
+	{
+		throw (Exception)value;
+	}
+
+	private void bft(Type elementType, object item, long index, Array array)
+	{
+		array.SetValue(TypeWrapping.CreateWrapper(item, elementType).BoxedValue(), index);
+	}
+
+	private void bfx(Type elementType)
+	{
+		long index = this.bvz();
+		Array array = (Array)this.bwa().BoxedValue();
+		this.bif(TypeWrapping.CreateWrapper(array.GetValue(index), elementType));
+	}
+
+	private void bft(Type elementType)
+	{
+		int length = Convert.ToInt32(this.bwa().BoxedValue());
+		this.bif(TypeWrapping.CreateWrapper(Array.CreateInstance(elementType, length), elementType.MakeArrayType()));
+	}
+
+	/// <summary>
+	/// Multiplies as double when either side is floating point, else as long; two Int32 values give
+	/// an Int32, and checkOverflow makes a result outside that range throw OverflowException.
+	/// </summary>
+	private static TypedValue bwn(TypedValue left, TypedValue right, bool checkOverflow)
+	{
+		if (ReflectionInterpreter.IsFloating(left) || ReflectionInterpreter.IsFloating(right))
+		{
+			return TypeWrapping.CreateWrapper(Convert.ToDouble(left.BoxedValue()) * Convert.ToDouble(right.BoxedValue()), typeof(double));
+		}
+		long first = Convert.ToInt64(left.BoxedValue());
+		long second = Convert.ToInt64(right.BoxedValue());
+		long product = checkOverflow ? checked(first * second) : (first * second);
+		if (left.Kind() == ValueKind.Int32 && right.Kind() == ValueKind.Int32)
+		{
+			return TypeWrapping.CreateWrapper(checkOverflow ? checked((int)product) : unchecked((int)product), typeof(int));
+		}
+		return TypeWrapping.CreateWrapper(product, typeof(long));
+	}
+
+	/// <summary>
+	/// Divides the two values on top of the stack like bwn multiplies them; isUnsigned reads both
+	/// integers as unsigned. Integer division by zero throws DivideByZeroException.
+	/// </summary>
+	private void bia(bool isUnsigned)
+	{
+		TypedValue right = this.bwa();
+		TypedValue left = this.bwa();
+		if (ReflectionInterpreter.IsFloating(left) || ReflectionInterpreter.IsFloating(right))
+		{
+			this.bif(TypeWrapping.CreateWrapper(Convert.ToDouble(left.BoxedValue()) / Convert.ToDouble(right.BoxedValue()), typeof(double)));
+			return;
+		}
+		long first = Convert.ToInt64(left.BoxedValue());
+		long second = Convert.ToInt64(right.BoxedValue());
+		if (left.Kind() == ValueKind.Int32 && right.Kind() == ValueKind.Int32)
+		{
+			int quotient = isUnsigned ? (int)((uint)first / (uint)second) : (int)first / (int)second;
+			this.bif(TypeWrapping.CreateWrapper(quotient, typeof(int)));
+			return;
+		}
+		this.bif(TypeWrapping.CreateWrapper(isUnsigned ? (long)((ulong)first / (ulong)second) : first / second, typeof(long)));
+	}
+
+	private static bool IsFloating(TypedValue value)
+	{
+		return value.Kind() == ValueKind.Double || value.Kind() == ValueKind.Single;
+	}
+
+	#endregion
+
+	#region Handlers joining the helpers
+
+	private void AddValues(bool checkOverflow, bool isUnsigned)
+	{
+		TypedValue right = this.bwa();
+		this.bif(ReflectionInterpreter.Add(this.bwa(), right, checkOverflow, isUnsigned));
+	}
+
+	private void SubtractValues(bool checkOverflow, bool isUnsigned)
+	{
+		TypedValue right = this.bwa();
+		this.bif(ReflectionInterpreter.Subtract(this.bwa(), right, checkOverflow, isUnsigned));
+	}
+
+	private void HandleShiftLeft(TypedValue operand)
+	{
+		TypedValue shift = this.bwa();
+		this.bif(this.ShiftLeft(this.bwa(), shift));
+	}
+
+	private void HandleCastClass(TypedValue operand)
+	{
+		TypedValue value = this.bwa();
+		if (!this.IsAssignableTo(value, this.bvr(((IXxSource)operand).xx())))
+		{
+			throw new InvalidCastException();
+		}
+		this.bif(value);
+	}
+
+	#endregion
+
+	private partial struct MethodKey
+	{
+		public MethodBase bnv()
+		{
+			return this.method;
+		}
+
+		public bool bwu()
+		{
+			return this.option;
+		}
+	}
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// What a CallSlot calls.
+/// </summary>
+internal sealed class Target
+{
+}

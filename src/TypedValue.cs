@@ -1,0 +1,46 @@
+using System;
+
+/// <summary>
+/// A value on the interpreter's stack, in a local or an argument slot, with the type it was declared
+/// as.
+/// </summary>
+internal abstract class TypedValue
+{
+	private Type type;
+
+	public Type ge()
+	{
+		return this.type;
+	}
+
+	public void ge(Type type)
+	{
+		this.type = type;
+	}
+
+	public abstract object BoxedValue();
+
+	public abstract void SetValue(object value);
+
+	public abstract ValueKind Kind();
+
+	public virtual bool IsReference()
+	{
+		return false;
+	}
+
+	public virtual TypedValue Copy()
+	{
+		return (TypedValue)this.MemberwiseClone();
+	}
+
+	/// <summary>
+	/// Takes the declared type and the value of another value into this one, converted to this kind.
+	/// </summary>
+	public virtual TypedValue Combine(TypedValue other)
+	{
+		this.ge(other.ge());
+		this.SetValue(other.BoxedValue());
+		return this;
+	}
+}

@@ -1,0 +1,23 @@
+internal enum ValueKind
+{
+	Boolean,
+	Byte,
+	SByte,
+	Char,
+	Int16,
+	UInt16,
+	Int32,
+	UInt32,
+	Int64,
+	Single,
+	Double,
+	IntPtr,
+	UIntPtr,
+	Enum,
+	String,
+	Text,
+	Struct,
+	Object,
+	ArrayElement,
+	Reference
+}

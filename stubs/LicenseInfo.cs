@@ -1,0 +1,6 @@
+namespace BFDX.Register
+{
+	public class LicenseInfo
+	{
+	}
+}

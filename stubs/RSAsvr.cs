@@ -1,0 +1,6 @@
+namespace BFDX.Cryptography
+{
+	public class RSAsvr
+	{
+	}
+}
