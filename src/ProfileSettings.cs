@@ -344,4 +344,72 @@ internal sealed partial class ProfileSettings
     }
 
     #endregion Public Methods 
+
+    #region Private Methods 
+
+    private void Initialize()
+    {
+        this.width = this.height = this.depth = this.offset = this.padding = this.margin =
+            this.spacing = this.stride = this.limit = this.capacity = this.threshold =
+            this.weight = this.scale = this.rank = this.level = this.priority = -1;
+        this.isEnabled = this.isVisible = false;
+    }
+
+    private void Initialize(bool isEnabled, int width, int height, int depth, int offset,
+        int padding, int margin, int spacing, int stride, int limit)
+    {
+        Initialize();
+        this.isEnabled = isEnabled;
+        this.width = width;
+        this.height = height;
+        this.depth = depth;
+        this.offset = offset;
+        this.padding = padding;
+        this.margin = margin;
+        this.spacing = spacing;
+        this.stride = stride;
+        this.limit = limit;
+    }
+
+    private void Initialize(bool isEnabled, bool isVisible, int width, int height, int depth,
+        int offset, int padding, int margin, int spacing, int stride, int limit,
+        int capacity, int threshold, int scale, int weight)
+    {
+        Initialize();
+        this.isEnabled = isEnabled;
+        this.isVisible = isVisible;
+        this.width = width;
+        this.height = height;
+        this.depth = depth;
+        this.offset = offset;
+        this.padding = padding;
+        this.margin = margin;
+        this.spacing = spacing;
+        this.stride = stride;
+        this.limit = limit;
+        this.capacity = capacity;
+        this.threshold = threshold;
+        this.scale = scale;
+        this.weight = weight;
+    }
+
+    private void Initialize(bool isEnabled, bool isVisible, int width, int height, int depth,
+        int offset, int padding, int margin, int spacing, int stride, int limit, int capacity)
+    {
+        Initialize();
+        this.isEnabled = isEnabled;
+        this.isVisible = isVisible;
+        this.width = width;
+        this.height = height;
+        this.depth = depth;
+        this.offset = offset;
+        this.padding = padding;
+        this.margin = margin;
+        this.spacing = spacing;
+        this.stride = stride;
+        this.limit = limit;
+        this.capacity = capacity;
+    }
+
+    #endregion Private Methods 
 }
