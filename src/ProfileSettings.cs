@@ -375,19 +375,8 @@ internal sealed partial class ProfileSettings
         int offset, int padding, int margin, int spacing, int stride, int limit,
         int capacity, int threshold, int scale, int weight)
     {
-        Initialize();
-        this.isEnabled = isEnabled;
-        this.isVisible = isVisible;
-        this.width = width;
-        this.height = height;
-        this.depth = depth;
-        this.offset = offset;
-        this.padding = padding;
-        this.margin = margin;
-        this.spacing = spacing;
-        this.stride = stride;
-        this.limit = limit;
-        this.capacity = capacity;
+        Initialize(isEnabled, isVisible, width, height, depth, offset, padding, margin,
+            spacing, stride, limit, capacity);
         this.threshold = threshold;
         this.scale = scale;
         this.weight = weight;
@@ -396,18 +385,8 @@ internal sealed partial class ProfileSettings
     private void Initialize(bool isEnabled, bool isVisible, int width, int height, int depth,
         int offset, int padding, int margin, int spacing, int stride, int limit, int capacity)
     {
-        Initialize();
-        this.isEnabled = isEnabled;
+        Initialize(isEnabled, width, height, depth, offset, padding, margin, spacing, stride, limit);
         this.isVisible = isVisible;
-        this.width = width;
-        this.height = height;
-        this.depth = depth;
-        this.offset = offset;
-        this.padding = padding;
-        this.margin = margin;
-        this.spacing = spacing;
-        this.stride = stride;
-        this.limit = limit;
         this.capacity = capacity;
     }
 
