@@ -14,6 +14,7 @@ partial class InputForm
         this.buttonCopyClient = new System.Windows.Forms.Button();
         this.labelTips = new System.Windows.Forms.Label();
         this.textBoxCode = new System.Windows.Forms.TextBox();
+        this.buttonOk = new System.Windows.Forms.Button();
         this.tableLayoutPanel.SuspendLayout();
         this.SuspendLayout();
         // 
@@ -90,12 +91,17 @@ partial class InputForm
         this.textBoxCode.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
         this.textBoxCode.Size = new System.Drawing.Size(424, 75);
         this.textBoxCode.TabIndex = 5;
+        this.buttonOk.Location = new System.Drawing.Point(352, 151);
+        this.buttonOk.Size = new System.Drawing.Size(75, 24);
+        this.buttonOk.Text = "确定";
+        this.buttonOk.Click += new System.EventHandler(this.buttonOk_Click);
         // 
         // InputForm
         // 
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.ClientSize = new System.Drawing.Size(470, 190);
+        this.Controls.Add(this.buttonOk);
         this.Controls.Add(this.textBoxCode);
         this.Controls.Add(this.labelTips);
         this.Controls.Add(this.buttonCopyClient);
@@ -108,6 +114,8 @@ partial class InputForm
         this.ShowInTaskbar = false;
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
         this.Text = "激活";
+        this.AcceptButton = this.buttonOk;
+        this.Load += new System.EventHandler(this.InputForm_Load);
         this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.InputForm_FormClosing);
         this.tableLayoutPanel.ResumeLayout(false);
         this.tableLayoutPanel.PerformLayout();
