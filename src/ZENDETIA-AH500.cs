@@ -688,7 +688,7 @@ internal sealed class CallSlot
 /// Every member passes itself, and any event arguments, to the interpreter. All form behaviour
 /// lives in the interpreted routines.
 /// </summary>
-public sealed class MainForm3 : Form
+public sealed partial class MainForm3 : Form
 {
 	public MainForm3()
 	{
