@@ -2,6 +2,7 @@ using System.Collections;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
+using System.Windows.Forms;
 
 using System.Collections.Generic;
 
@@ -338,4 +339,77 @@ internal sealed class PrintJob
 	{
 		ResourceLoader.aqo().bwp(ResourceLoader.aqp(), "0\"d1)NK'![", new object[] { this });
 	}
+
+	#region Routines
+
+	[Routine("$_`Q@NK'![")]
+	private static void InitializeFieldsRoutine(ref Font titleFont, ref Font headerFont, ref Font bodyFont, ref PrintDocument document, ref string title, ref ArrayList items, ref ArrayList details, ref List<string> lines)
+	{
+		titleFont = new Font(FontFamily.GenericSansSerif, 16f, FontStyle.Bold);
+		headerFont = new Font(FontFamily.GenericSansSerif, 10f, FontStyle.Bold);
+		bodyFont = new Font(FontFamily.GenericSansSerif, 10f);
+		document = new PrintDocument();
+		title = ResourceLookup.GetTitle() + " 型号目录";
+		items = new ArrayList();
+		details = new ArrayList();
+		lines = new List<string>();
+	}
+
+	[Routine("0\"d1)NK'![")]
+	private void InitializeRoutine()
+	{
+		this.document.DocumentName = this.title;
+		this.document.BeginPrint += this.OnBeginPrint;
+		this.document.PrintPage += this.OnPrintPage;
+		this.stringFormat = new StringFormat(StringFormatFlags.NoWrap);
+		this.stringFormat.LineAlignment = StringAlignment.Center;
+		this.stringFormat.Trimming = StringTrimming.EllipsisCharacter;
+	}
+
+	/// <summary>
+	/// Takes the catalogue as it is now: the models, the column captions and, row by row, the
+	/// texts of the cells.
+	/// </summary>
+	[Routine("<4S!LNK'![")]
+	private void PrepareRoutine()
+	{
+		this.items.Clear();
+		this.items.AddRange(ResourceLookup.GetAllEntries());
+		this.details.Clear();
+		this.details.AddRange(new string[] { "名称", "键", "路径" });
+		this.lines.Clear();
+		foreach (DeviceModel model in this.items)
+		{
+			this.lines.Add(model.GetName());
+			this.lines.Add(model.GetKey());
+			this.lines.Add(model.GetPath());
+		}
+		this.lineCount = this.items.Count;
+	}
+
+	[Routine(")U48&NK'![")]
+	private void PrintFooterRoutine()
+	{
+		using (PrintPreviewDialog preview = new PrintPreviewDialog())
+		{
+			preview.Document = this.document;
+			preview.ShowDialog();
+		}
+	}
+
+	[Routine("ZcnDiNK'![")]
+	private void PrintBodyRoutine()
+	{
+		this.document.Print();
+	}
+
+	[Routine("qTFkZNK'![")]
+	private void OnBeginPrintRoutine(object sender, PrintEventArgs e)
+	{
+		this.Prepare();
+		this.pageNumber = 1;
+		this.currentIndex = 0;
+	}
+
+	#endregion
 }
