@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Drawing;
 using System.Drawing.Printing;
@@ -409,6 +410,291 @@ internal sealed class PrintJob
 		this.Prepare();
 		this.pageNumber = 1;
 		this.currentIndex = 0;
+	}
+
+	/// <summary>
+	/// Space between columns and lines, in hundredths of an inch.
+	/// </summary>
+	private const int Spacing = 8;
+
+	/// <summary>
+	/// Every page: the column captions, up to seventeen rows, the footer and the page number; the
+	/// first page also has the title and subtitle, in the top margin above the table.
+	/// </summary>
+	[Routine(":reQVNK'![")]
+	private void OnPrintPageRoutine(object sender, PrintPageEventArgs e)
+	{
+		this.DrawHeader(e);
+		if (this.pageNumber == 1)
+		{
+			int x = 0;
+			int y = 0;
+			int width = e.MarginBounds.Width;
+			this.CalculateLayout(ref x, ref y, ref width, e.MarginBounds.Left, e.MarginBounds.Top, this.CalculateHeight(this.titleFont.Height, this.bodyFont.Height, PrintJob.Spacing));
+			this.DrawTitle(ref y, e);
+			this.DrawSubtitle(ref y, e);
+			e.Graphics.DrawLine(Pens.Black, x, y, x + width, y);
+		}
+		this.DrawBody(e);
+		this.DrawFooter(e);
+		this.DrawPageNumber(e.MarginBounds.Bottom + PrintJob.Spacing, e);
+		this.pageNumber++;
+		e.HasMorePages = this.hasMorePages;
+	}
+
+	/// <summary>
+	/// The band of the given height that ends at top, from left on; the width stays.
+	/// </summary>
+	[Routine("aR\"nINK'![")]
+	private void CalculateLayoutRoutine(ref int x, ref int y, ref int width, int left, int top, int height)
+	{
+		x = left;
+		y = top - height;
+	}
+
+	/// <summary>
+	/// The width of each of count columns that share total, with spacing between them.
+	/// </summary>
+	[Routine("$1<e6NK'![")]
+	private int CalculateWidthRoutine(int total, int count, int spacing)
+	{
+		return (total - spacing * (count - 1)) / count;
+	}
+
+	/// <summary>
+	/// The height of three parts stacked.
+	/// </summary>
+	[Routine("VWEeuNK'![")]
+	private int CalculateHeightRoutine(int first, int second, int third)
+	{
+		return first + second + third;
+	}
+
+	/// <summary>
+	/// Where the index-th of a run of equal steps of size starts.
+	/// </summary>
+	[Routine("D?#TVNK'![")]
+	private int CalculateOffsetRoutine(int start, int size, int index)
+	{
+		return start + size * index;
+	}
+
+	[Routine("]%r@,NK'![")]
+	private void ComputeRectangleRoutine(ref Rectangle rect, int left, int top, int width, int height)
+	{
+		rect = new Rectangle(left, top, width, height);
+	}
+
+	[Routine("[,6k(NK'![")]
+	private void DrawTextBoxRoutine(ref RectangleF rect, string text, Font font, int left, int top, int width, int height, PrintPageEventArgs e)
+	{
+		rect = new RectangleF(left, top, width, height);
+		e.Graphics.DrawString(text, font, Brushes.Black, rect, this.stringFormat);
+	}
+
+	/// <summary>
+	/// The column captions at the top of the margin box, ruled off below.
+	/// </summary>
+	[Routine("'\\SJ,NK'![")]
+	private void DrawHeaderRoutine(PrintPageEventArgs e)
+	{
+		int width = this.CalculateWidth(e.MarginBounds.Width, this.details.Count, PrintJob.Spacing);
+		int height = this.CalculateHeight(this.headerFont.Height, PrintJob.Spacing / 2, PrintJob.Spacing / 2);
+		for (int column = 0; column < this.details.Count; column++)
+		{
+			RectangleF box = RectangleF.Empty;
+			this.DrawTextBox(ref box, (string)this.details[column], this.headerFont, this.CalculateOffset(e.MarginBounds.Left, width + PrintJob.Spacing, column), e.MarginBounds.Top, width, height, e);
+		}
+		e.Graphics.DrawLine(Pens.Black, e.MarginBounds.Left, e.MarginBounds.Top + height, e.MarginBounds.Right, e.MarginBounds.Top + height);
+	}
+
+	[Routine("2\"ZcgNK'![")]
+	private void DrawTitleRoutine(ref int y, PrintPageEventArgs e)
+	{
+		e.Graphics.DrawString(this.title, this.titleFont, Brushes.Black, e.MarginBounds.Left, y);
+		y += this.titleFont.Height;
+	}
+
+	[Routine(">6BkGNK'![")]
+	private void DrawSubtitleRoutine(ref int y, PrintPageEventArgs e)
+	{
+		e.Graphics.DrawString("共 " + this.lineCount + " 个型号", this.bodyFont, Brushes.Black, e.MarginBounds.Left, y);
+		y += this.bodyFont.Height + PrintJob.Spacing / 2;
+	}
+
+	/// <summary>
+	/// The rows of the page, under the column captions: each section draws one, from the current
+	/// index on, until the items run out.
+	/// </summary>
+	[Routine("r6UFaNK'![")]
+	private void DrawBodyRoutine(PrintPageEventArgs e)
+	{
+		int y = e.MarginBounds.Top + this.CalculateHeight(this.headerFont.Height, PrintJob.Spacing / 2, PrintJob.Spacing / 2);
+		this.DrawSection1(ref y, this.currentIndex, e);
+		this.DrawSection2(ref y, this.currentIndex, e);
+		this.DrawSection3(ref y, this.currentIndex, e);
+		this.DrawSection4(ref y, this.currentIndex, e);
+		this.DrawSection5(ref y, this.currentIndex, e);
+		this.DrawSection6(ref y, this.currentIndex, e);
+		this.DrawSection7(ref y, this.currentIndex, e);
+		this.DrawSection8(ref y, this.currentIndex, e);
+		this.DrawSection9(ref y, this.currentIndex, e);
+		this.DrawSection10(ref y, this.currentIndex, e);
+		this.DrawSection11(ref y, this.currentIndex, e);
+		this.DrawSection12(ref y, this.currentIndex, e);
+		this.DrawSection13(ref y, this.currentIndex, e);
+		this.DrawSection14(ref y, this.currentIndex, e);
+		this.DrawSection15(ref y, this.currentIndex, e);
+		this.DrawSection16(ref y, this.currentIndex, e);
+		this.DrawSection17(ref y, this.currentIndex, e);
+		this.hasMorePages = this.currentIndex < this.lineCount;
+	}
+
+	/// <summary>
+	/// Below the margin box: a rule and the date printed.
+	/// </summary>
+	[Routine("L=_EGNK'![")]
+	private void DrawFooterRoutine(PrintPageEventArgs e)
+	{
+		e.Graphics.DrawLine(Pens.Black, e.MarginBounds.Left, e.MarginBounds.Bottom, e.MarginBounds.Right, e.MarginBounds.Bottom);
+		e.Graphics.DrawString("打印日期：" + DateTime.Today.ToString("yyyy-MM-dd"), this.bodyFont, Brushes.Black, e.MarginBounds.Left, e.MarginBounds.Bottom + PrintJob.Spacing);
+	}
+
+	[Routine("C);kjNK'![")]
+	private void DrawPageNumberRoutine(int y, PrintPageEventArgs e)
+	{
+		using (StringFormat right = new StringFormat { Alignment = StringAlignment.Far })
+		{
+			e.Graphics.DrawString("第 " + this.pageNumber + " 页", this.bodyFont, Brushes.Black, e.MarginBounds.Right, y, right);
+		}
+	}
+
+	[Routine("&eL%`NK'![")]
+	private void DrawSection1Routine(ref int y, int index, PrintPageEventArgs e)
+	{
+		this.DrawRow(ref y, index, e);
+	}
+
+	[Routine("-SCC>NK'![")]
+	private void DrawSection2Routine(ref int y, int index, PrintPageEventArgs e)
+	{
+		this.DrawRow(ref y, index, e);
+	}
+
+	[Routine("+\"N>3NK'![")]
+	private void DrawSection3Routine(ref int y, int index, PrintPageEventArgs e)
+	{
+		this.DrawRow(ref y, index, e);
+	}
+
+	[Routine("i[9_HNK'![")]
+	private void DrawSection4Routine(ref int y, int index, PrintPageEventArgs e)
+	{
+		this.DrawRow(ref y, index, e);
+	}
+
+	[Routine("m3%CLNK'![")]
+	private void DrawSection5Routine(ref int y, int index, PrintPageEventArgs e)
+	{
+		this.DrawRow(ref y, index, e);
+	}
+
+	[Routine("*^#FCNK'![")]
+	private void DrawSection6Routine(ref int y, int index, PrintPageEventArgs e)
+	{
+		this.DrawRow(ref y, index, e);
+	}
+
+	[Routine("A=/F=NK'![")]
+	private void DrawSection7Routine(ref int y, int index, PrintPageEventArgs e)
+	{
+		this.DrawRow(ref y, index, e);
+	}
+
+	[Routine("pm-u%NK'![")]
+	private void DrawSection8Routine(ref int y, int index, PrintPageEventArgs e)
+	{
+		this.DrawRow(ref y, index, e);
+	}
+
+	[Routine("qN?o#NK'![")]
+	private void DrawSection9Routine(ref int y, int index, PrintPageEventArgs e)
+	{
+		this.DrawRow(ref y, index, e);
+	}
+
+	[Routine("FfpddNK'![")]
+	private void DrawSection10Routine(ref int y, int index, PrintPageEventArgs e)
+	{
+		this.DrawRow(ref y, index, e);
+	}
+
+	[Routine("MklDpNK'![")]
+	private void DrawSection11Routine(ref int y, int index, PrintPageEventArgs e)
+	{
+		this.DrawRow(ref y, index, e);
+	}
+
+	[Routine(">+q\"<NK'![")]
+	private void DrawSection12Routine(ref int y, int index, PrintPageEventArgs e)
+	{
+		this.DrawRow(ref y, index, e);
+	}
+
+	[Routine("VnA(ONK'![")]
+	private void DrawSection13Routine(ref int y, int index, PrintPageEventArgs e)
+	{
+		this.DrawRow(ref y, index, e);
+	}
+
+	[Routine("ZFZ*XNK'![")]
+	private void DrawSection14Routine(ref int y, int index, PrintPageEventArgs e)
+	{
+		this.DrawRow(ref y, index, e);
+	}
+
+	[Routine("BXEh]NK'![")]
+	private void DrawSection15Routine(ref int y, int index, PrintPageEventArgs e)
+	{
+		this.DrawRow(ref y, index, e);
+	}
+
+	[Routine("e?G!pNK'![")]
+	private void DrawSection16Routine(ref int y, int index, PrintPageEventArgs e)
+	{
+		this.DrawRow(ref y, index, e);
+	}
+
+	[Routine("O3EZGNK'![")]
+	private void DrawSection17Routine(ref int y, int index, PrintPageEventArgs e)
+	{
+		this.DrawRow(ref y, index, e);
+	}
+
+	/// <summary>
+	/// Shared by the section routines: draws the row of the item at index, one cell per column with
+	/// a light rule below, and moves y and the current index past it; past the last item it draws
+	/// nothing.
+	/// </summary>
+	private void DrawRow(ref int y, int index, PrintPageEventArgs e)
+	{
+		if (index >= this.lineCount)
+		{
+			return;
+		}
+		int columns = this.details.Count;
+		int width = this.CalculateWidth(e.MarginBounds.Width, columns, PrintJob.Spacing);
+		int height = this.CalculateHeight(this.bodyFont.Height, PrintJob.Spacing / 2, PrintJob.Spacing / 2);
+		for (int column = 0; column < columns; column++)
+		{
+			Rectangle cell = Rectangle.Empty;
+			this.ComputeRectangle(ref cell, this.CalculateOffset(e.MarginBounds.Left, width + PrintJob.Spacing, column), y, width, height);
+			RectangleF box = RectangleF.Empty;
+			this.DrawTextBox(ref box, this.lines[index * columns + column], this.bodyFont, cell.Left, cell.Top, cell.Width, cell.Height, e);
+			e.Graphics.DrawLine(Pens.LightGray, cell.Left, cell.Bottom, cell.Right, cell.Bottom);
+		}
+		y += height;
+		this.currentIndex = index + 1;
 	}
 
 	#endregion
