@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Drawing;
 using System.Drawing.Printing;
 using System.Reflection;
 using Xunit;
@@ -12,30 +11,14 @@ public class PrintTests
 	}
 
 	/// <summary>
-	/// Raises the document's print events as PrintDocument.Print() does, each page drawn on a
-	/// bitmap, and returns the number of pages: under Mono, Print() refuses to run, even into a
-	/// PreviewPrintController, where no printer is installed.
+	/// Prints the report into a preview and returns the number of pages.
 	/// </summary>
 	private static int Print(PrintJob job)
 	{
-		PrintDocument document = (PrintDocument)PrintTests.Field(job, "document");
-		MethodInfo onBeginPrint = typeof(PrintDocument).GetMethod("OnBeginPrint", BindingFlags.Instance | BindingFlags.NonPublic);
-		MethodInfo onPrintPage = typeof(PrintDocument).GetMethod("OnPrintPage", BindingFlags.Instance | BindingFlags.NonPublic);
-		onBeginPrint.Invoke(document, new object[] { new PrintEventArgs() });
-		int pages = 0;
-		PrintPageEventArgs page;
-		do
-		{
-			pages++;
-			using (Bitmap bitmap = new Bitmap(850, 1100))
-			using (Graphics graphics = Graphics.FromImage(bitmap))
-			{
-				page = new PrintPageEventArgs(graphics, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), new PageSettings());
-				onPrintPage.Invoke(document, new object[] { page });
-			}
-		}
-		while (page.HasMorePages);
-		return pages;
+		PreviewPrintController preview = new PreviewPrintController();
+		((PrintDocument)PrintTests.Field(job, "document")).PrintController = preview;
+		job.PrintBody();
+		return preview.GetPreviewPageInfo().Length;
 	}
 
 	[Fact]
