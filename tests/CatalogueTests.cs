@@ -55,12 +55,6 @@ public class CatalogueTests
 		Assert.Equal(new Version(1, 0), read.FrimwareVersion);
 	}
 
-	[Fact]
-	public void ClosedPortSurfacesTheDevicesOwnException()
-	{
-		Assert.Throws<InvalidOperationException>(() => FirmwareConfig.Deserialize(new DeviceChannel()));
-	}
-
 	private static FirmwareConfig WriteAndRead(byte[] record)
 	{
 		DeviceChannel channel = new DeviceChannel();

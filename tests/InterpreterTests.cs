@@ -137,4 +137,15 @@ public class InterpreterTests
 		Assert.Throws<FileNotFoundException>(() => Run(OpCodes.Call, Method("Failure"), OpCodes.Throw));
 		Assert.Throws<InvalidOperationException>(() => Run(OpCodes.Nop, OpCodes.Ret));
 	}
+
+	[Fact]
+	public void RoutinesRunThroughTheResourceLoader()
+	{
+		PrintJob job = new PrintJob();
+		Assert.Equal(100, ResourceLoader.aqo().Execute(ResourceLoader.aqp(), "$1<e6NK'![", new object[] { job, 316, 3, 8 }));
+		object[] arguments = { job, System.Drawing.Rectangle.Empty, 1, 2, 3, 4 };
+		ResourceLoader.aqo().bwp(ResourceLoader.aqp(), "]%r@,NK'![", arguments);
+		Assert.Equal(new System.Drawing.Rectangle(1, 2, 3, 4), arguments[1]);
+		Assert.Throws<DivideByZeroException>(() => ResourceLoader.aqo().Execute(ResourceLoader.aqp(), "$1<e6NK'![", new object[] { job, 316, 0, 8 }));
+	}
 }
