@@ -16,8 +16,10 @@ public class FirmwareTests
 	public void LoadsTheImageIntoADeviceWithAnOlderVersion()
 	{
 		Prepare(new Version(1, 0));
-		using (WorkerProgressForm form = Run(null))
+		bool asked;
+		using (WorkerProgressForm form = Run(null, out asked))
 		{
+			Assert.False(asked);
 			Assert.Equal("固件加载完成", form.Controls["labelStatus"].Text);
 			Assert.Equal(100, ((ProgressBar)form.Controls["progressBar1"]).Value);
 		}
@@ -30,23 +32,9 @@ public class FirmwareTests
 	public void ErasedDeviceAnsweredNoIsNeitherErasedNorWritten()
 	{
 		Prepare(null);
-		bool asked = false;
-		Timer answer = new Timer { Interval = 20 };
-		answer.Tick += (sender, e) =>
+		bool asked;
+		using (WorkerProgressForm form = Run(null, out asked))
 		{
-			foreach (Form open in new ArrayList(Application.OpenForms))
-			{
-				if (open.Modal)
-				{
-					asked = true;
-					open.DialogResult = DialogResult.No;
-				}
-			}
-		};
-		answer.Start();
-		using (WorkerProgressForm form = Run(null))
-		{
-			answer.Stop();
 			Assert.Equal("固件未加载", form.Controls["labelStatus"].Text);
 		}
 		Assert.True(asked);
@@ -58,7 +46,8 @@ public class FirmwareTests
 	public void AbortWhileWritingStopsAndKeepsTheOldVersion()
 	{
 		Prepare(new Version(1, 0));
-		using (WorkerProgressForm form = Run("正在写入固件…"))
+		bool asked;
+		using (WorkerProgressForm form = Run("正在写入固件…", out asked))
 		{
 			Assert.Equal("固件加载已取消", form.Controls["labelStatus"].Text);
 			Assert.True(((ProgressBar)form.Controls["progressBar1"]).Value < 100);
@@ -70,10 +59,10 @@ public class FirmwareTests
 
 	/// <summary>
 	/// Shows the dialog, which starts the work, and runs its messages until the work ends (at most
-	/// ten seconds). The abort is clicked when the status reads abortAt: the worker waits for its
-	/// status line to be shown, so it sees the abort before its next step.
+	/// ten seconds). A question is answered No. The abort is clicked when the status reads abortAt:
+	/// the worker waits for its status line to be shown, so it sees the abort before its next step.
 	/// </summary>
-	private static WorkerProgressForm Run(string abortAt)
+	private static WorkerProgressForm Run(string abortAt, out bool asked)
 	{
 		WorkerProgressForm form = new WorkerProgressForm(true);
 		Control status = form.Controls["labelStatus"];
@@ -84,6 +73,20 @@ public class FirmwareTests
 				((Button)form.Controls["abortButton"]).PerformClick();
 			}
 		};
+		bool question = false;
+		Timer answer = new Timer { Interval = 20 };
+		answer.Tick += (sender, e) =>
+		{
+			foreach (Form open in new ArrayList(Application.OpenForms))
+			{
+				if (open.Modal)
+				{
+					question = true;
+					open.DialogResult = DialogResult.No;
+				}
+			}
+		};
+		answer.Start();
 		form.Show();
 		Stopwatch watch = Stopwatch.StartNew();
 		while (!form.Controls["closeButton"].Enabled && watch.ElapsedMilliseconds < 10000)
@@ -91,6 +94,8 @@ public class FirmwareTests
 			Application.DoEvents();
 			System.Threading.Thread.Sleep(5);
 		}
+		answer.Dispose();
+		asked = question;
 		return form;
 	}
 
