@@ -361,7 +361,11 @@ public sealed partial class WorkerProgressForm : Form
         {
             return false;
         }
-        this._channel.Write(FirmwareConfig.RecordAddress, new FirmwareConfig(this._config.Model, this._config.Range, this._imageVersion).Serialize());
+        // An erased record, or one without a model, gives no model and range to record the image with.
+        if (this._config != null && this._config.Model != null)
+        {
+            this._channel.Write(FirmwareConfig.RecordAddress, new FirmwareConfig(this._config.Model, this._config.Range, this._imageVersion).Serialize());
+        }
         this._channel.Close();
         return true;
     }
