@@ -104,6 +104,7 @@ partial class DataEditorForm
 		this.button1.TabIndex = 0;
 		this.button1.Text = "開く";
 		this.button1.UseVisualStyleBackColor = true;
+		this.button1.Click += new System.EventHandler(this.button1_Click);
 		// 
 		// button2
 		// 
@@ -114,6 +115,7 @@ partial class DataEditorForm
 		this.button2.TabIndex = 1;
 		this.button2.Text = "保存";
 		this.button2.UseVisualStyleBackColor = true;
+		this.button2.Click += new System.EventHandler(this.button2_Click);
 		// 
 		// button3
 		// 
@@ -124,6 +126,7 @@ partial class DataEditorForm
 		this.button3.TabIndex = 2;
 		this.button3.Text = "追加";
 		this.button3.UseVisualStyleBackColor = true;
+		this.button3.Click += new System.EventHandler(this.button3_Click);
 		// 
 		// button4
 		// 
@@ -134,6 +137,7 @@ partial class DataEditorForm
 		this.button4.TabIndex = 3;
 		this.button4.Text = "削除";
 		this.button4.UseVisualStyleBackColor = true;
+		this.button4.Click += new System.EventHandler(this.button4_Click);
 		// 
 		// button5
 		// 
@@ -144,6 +148,7 @@ partial class DataEditorForm
 		this.button5.TabIndex = 4;
 		this.button5.Text = "閉じる";
 		this.button5.UseVisualStyleBackColor = true;
+		this.button5.Click += new System.EventHandler(this.button5_Click);
 		// 
 		// splitContainer1
 		// 
@@ -402,6 +407,7 @@ partial class DataEditorForm
 		this.button6.TabIndex = 4;
 		this.button6.Text = "検索";
 		this.button6.UseVisualStyleBackColor = true;
+		this.button6.Click += new System.EventHandler(this.button6_Click);
 		// 
 		// tableLayoutPanel3
 		// 
@@ -426,10 +432,10 @@ partial class DataEditorForm
 		this.comboBox15.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 		this.comboBox15.FormattingEnabled = true;
 		this.comboBox15.Items.AddRange(new object[] {
-		"すべて",
-		"A",
-		"B",
-		"C"});
+		"番号",
+		"名前",
+		"地域",
+		"備考"});
 		this.comboBox15.SelectedIndex = 0;
 		this.comboBox15.Location = new System.Drawing.Point(3, 5);
 		this.comboBox15.Name = "comboBox15";

@@ -1,4 +1,8 @@
+using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 public sealed partial class DataEditorForm : Form
@@ -40,6 +44,105 @@ public sealed partial class DataEditorForm : Form
 		// Controls are built only after the names are set; moving this call above the previous
 		// line would let the designer see unassigned names.
 		this.InitializeComponent();
+	}
+
+	private void button1_Click(object sender, EventArgs e)
+	{
+		using (OpenFileDialog dialog = new OpenFileDialog())
+		{
+			if (dialog.ShowDialog(this) == DialogResult.OK)
+			{
+				this.ReadRows(dialog.FileName);
+			}
+		}
+	}
+
+	private void button2_Click(object sender, EventArgs e)
+	{
+		using (SaveFileDialog dialog = new SaveFileDialog())
+		{
+			if (dialog.ShowDialog(this) == DialogResult.OK)
+			{
+				this.WriteRows(dialog.FileName);
+			}
+		}
+	}
+
+	private void button3_Click(object sender, EventArgs e)
+	{
+		if (this.textBox1.Text.Length == 0)
+		{
+			MessageBox.Show(this, "名前を入力してください。", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			return;
+		}
+		this.dataGridView1.Rows.Add(this.numericUpDown1.Value.ToString(), this.textBox1.Text);
+	}
+
+	private void button4_Click(object sender, EventArgs e)
+	{
+		foreach (DataGridViewRow row in this.dataGridView1.SelectedRows.Cast<DataGridViewRow>().ToList())
+		{
+			if (!row.IsNewRow)
+			{
+				this.dataGridView1.Rows.Remove(row);
+			}
+		}
+	}
+
+	private void button5_Click(object sender, EventArgs e)
+	{
+		this.Close();
+	}
+
+	/// <summary>
+	/// Shows only the rows whose cell in the column chosen in comboBox15 contains the search text,
+	/// sorted by that column in the order chosen in comboBox16.
+	/// </summary>
+	private void button6_Click(object sender, EventArgs e)
+	{
+		DataGridViewColumn column = this.dataGridView1.Columns[this.comboBox15.SelectedIndex];
+		foreach (DataGridViewRow row in this.dataGridView1.Rows)
+		{
+			if (!row.IsNewRow)
+			{
+				row.Visible = Convert.ToString(row.Cells[column.Index].Value).Contains(this.textBox2.Text);
+			}
+		}
+		this.dataGridView1.Sort(column, this.comboBox16.SelectedIndex == 0 ? ListSortDirection.Ascending : ListSortDirection.Descending);
+	}
+
+	/// <summary>
+	/// Replaces the grid's rows with those of a UTF-8 text file: one row a line, its cells separated
+	/// by tabs, an empty cell for an empty value. A line with another number of cells is named in a
+	/// message and the grid stays as it was.
+	/// </summary>
+	internal void ReadRows(string path)
+	{
+		string[] lines = File.ReadAllLines(path);
+		List<object[]> rows = new List<object[]>();
+		for (int i = 0; i < lines.Length; i++)
+		{
+			string[] cells = lines[i].Split('\t');
+			if (cells.Length != this.dataGridView1.Columns.Count)
+			{
+				MessageBox.Show(this, string.Format("{0}行目の項目数が{1}ではありません。", i + 1, this.dataGridView1.Columns.Count), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
+			rows.Add(cells.Select(cell => cell.Length == 0 ? null : cell).ToArray());
+		}
+		this.dataGridView1.Rows.Clear();
+		foreach (object[] cells in rows)
+		{
+			this.dataGridView1.Rows.Add(cells);
+		}
+	}
+
+	/// <summary>
+	/// Writes the grid's rows, without the new-row line, in the form that ReadRows reads.
+	/// </summary>
+	internal void WriteRows(string path)
+	{
+		File.WriteAllLines(path, this.dataGridView1.Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow).Select(row => string.Join("\t", row.Cells.Cast<DataGridViewCell>().Select(cell => Convert.ToString(cell.Value)))));
 	}
 
 	#region Windowsフォーム デザイナー
