@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -74,19 +73,7 @@ public class FirmwareTests
 			}
 		};
 		bool question = false;
-		Timer answer = new Timer { Interval = 20 };
-		answer.Tick += (sender, e) =>
-		{
-			foreach (Form open in new ArrayList(Application.OpenForms))
-			{
-				if (open.Modal)
-				{
-					question = true;
-					open.DialogResult = DialogResult.No;
-				}
-			}
-		};
-		answer.Start();
+		Timer answer = FormTests.AnswerModalForms(DialogResult.No, () => question = true);
 		form.Show();
 		Stopwatch watch = Stopwatch.StartNew();
 		while (!form.Controls["closeButton"].Enabled && watch.ElapsedMilliseconds < 10000)

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.IO;
 using System.Linq;
@@ -42,19 +43,7 @@ public class FormTests
 	{
 		string path = Path.GetTempFileName();
 		int messages = 0;
-		Timer answer = new Timer { Interval = 20 };
-		answer.Tick += (sender, e) =>
-		{
-			foreach (Form open in new ArrayList(Application.OpenForms))
-			{
-				if (open.Modal)
-				{
-					messages++;
-					open.DialogResult = DialogResult.OK;
-				}
-			}
-		};
-		answer.Start();
+		Timer answer = FormTests.AnswerModalForms(DialogResult.OK, () => messages++);
 		using (DataEditorForm form = new DataEditorForm())
 		{
 			form.Show();
@@ -95,6 +84,28 @@ public class FormTests
 		}
 		answer.Dispose();
 		File.Delete(path);
+	}
+
+	/// <summary>
+	/// Starts a timer that answers every modal form (a message box or question) with the given
+	/// result, calling asked for each; dispose of it to stop.
+	/// </summary>
+	internal static Timer AnswerModalForms(DialogResult result, Action asked)
+	{
+		Timer answer = new Timer { Interval = 20 };
+		answer.Tick += (sender, e) =>
+		{
+			foreach (Form open in new ArrayList(Application.OpenForms))
+			{
+				if (open.Modal)
+				{
+					asked();
+					open.DialogResult = result;
+				}
+			}
+		};
+		answer.Start();
+		return answer;
 	}
 
 	private static T Find<T>(Form form, string name) where T : Control
