@@ -74,7 +74,7 @@ internal sealed class UIntPtrNode : TypedValue
                 NativeValue((UIntPtr)((CharValue2)other).go());
                 break;
             case ValueKind.String:
-                NativeValue((UIntPtr)((StringNode)other).bca());
+                NativeValue(new UIntPtr(Convert.ToUInt64(((StringNode)other).bca())));
                 break;
             case ValueKind.Single:
                 // The fraction is dropped on the way to ulong, so 3.7 becomes 3.

@@ -55,6 +55,7 @@ public class ValueTests
 		UIntPtrNode node = new UIntPtrNode();
 		Assert.Throws<InvalidCastException>(() => node.SetValue(5));
 		Assert.Equal(new UIntPtr(3), node.Combine(Wrap(3.7f)).BoxedValue());
+		Assert.Equal(new UIntPtr(12), node.Combine(Wrap("12")).BoxedValue());
 		if (UIntPtr.Size == 8)
 		{
 			Assert.Equal(new UIntPtr(ulong.MaxValue), node.Combine(Wrap(-1)).BoxedValue());
