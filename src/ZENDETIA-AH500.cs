@@ -98,13 +98,13 @@ internal sealed partial class ReflectionInterpreter
 	/// </summary>
 	private void LoadMethod(long position, Stream source, string name)
 	{
-		int baseOffset = this.bft();
-		OffsetStream stream = new OffsetStream(source, baseOffset);
-		this.beo = new BinaryReader(stream);
-		// The whole seek-and-read runs under a lock on the base stream. Without it, two loads
-		// sharing a source could interleave their positions.
-		lock (this.beo.BaseStream)
+		// The header read and the whole seek-and-read run under a lock on the shared source.
+		// Without it, two loads sharing a source could interleave their positions.
+		lock (source)
 		{
+			int baseOffset = this.bft();
+			OffsetStream stream = new OffsetStream(source, baseOffset);
+			this.beo = new BinaryReader(stream);
 			if (name != null)
 			{
 				// A non-null name overrides the position passed in, so that position only matters

@@ -147,5 +147,7 @@ public class InterpreterTests
 		ResourceLoader.aqo().bwp(ResourceLoader.aqp(), "]%r@,NK'![", arguments);
 		Assert.Equal(new System.Drawing.Rectangle(1, 2, 3, 4), arguments[1]);
 		Assert.Throws<DivideByZeroException>(() => ResourceLoader.aqo().Execute(ResourceLoader.aqp(), "$1<e6NK'![", new object[] { job, 316, 0, 8 }));
+		Stream shared = ResourceLoader.aqp();
+		System.Threading.Tasks.Parallel.For(0, 2000, i => Assert.Equal(100, ResourceLoader.aqo().Execute(shared, "$1<e6NK'![", new object[] { job, 316, 3, 8 })));
 	}
 }
