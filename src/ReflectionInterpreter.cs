@@ -18,23 +18,23 @@ internal sealed partial class ReflectionInterpreter
 	/// </summary>
 	internal const short CallWithPendingArgumentsCode = 0xF0;
 
-	private Stream bef;
+	private Stream routineStream;
 
-	private BinaryReader beo;
+	private BinaryReader routineReader;
 
-	private RoutineDescriptor beg;
+	private RoutineDescriptor descriptor;
 
-	private TypedValue[] bey;
+	private TypedValue[] locals;
 
-	private byte[] bff;
+	private byte[] code;
 
-	private CodeReader bes;
+	private CodeReader codeReader;
 
-	private long bep;
+	private long codePosition;
 
-	private readonly Dictionary<int, ReflectionInterpreter.HandlerBinding> bfj = new Dictionary<int, ReflectionInterpreter.HandlerBinding>();
+	private readonly Dictionary<int, ReflectionInterpreter.HandlerBinding> handlers = new Dictionary<int, ReflectionInterpreter.HandlerBinding>();
 
-	private TypedValue[] bet;
+	private TypedValue[] pendingArguments;
 
 	private Stack<TypedValue> stack;
 
@@ -75,7 +75,7 @@ internal sealed partial class ReflectionInterpreter
 		// ldc.i4: pushes its Int32 operand.
 		this.Register(OpCodes.Ldc_I4.Value, Owner.Int32, this.PushOperand);
 		// div: pops two values and pushes the quotient.
-		this.Register(OpCodes.Div.Value, Owner.None, this.HandleDispatch);
+		this.Register(OpCodes.Div.Value, Owner.None, this.HandleDivide);
 		this.Register(OpCodes.Add.Value, Owner.None, operand => this.AddValues(false, false));
 		this.Register(OpCodes.Add_Ovf.Value, Owner.None, operand => this.AddValues(true, false));
 		this.Register(OpCodes.Add_Ovf_Un.Value, Owner.None, operand => this.AddValues(true, true));
@@ -99,12 +99,12 @@ internal sealed partial class ReflectionInterpreter
 
 	private void Register(short code, Owner owner, ReflectionInterpreter.ValueAction callback)
 	{
-		this.bfj.Add(code, new ReflectionInterpreter.HandlerBinding(new TagKey(code, owner), callback));
+		this.handlers.Add(code, new ReflectionInterpreter.HandlerBinding(new TagKey(code, owner), callback));
 	}
 
 	#region Loading
 
-	private void bft(string name, Stream stream)
+	private void LoadRoutine(string name, Stream stream)
 	{
 		this.LoadMethod(0, stream, name);
 	}
@@ -112,10 +112,10 @@ internal sealed partial class ReflectionInterpreter
 	/// <summary>
 	/// Reads the stream's header and returns the offset where the routines start.
 	/// </summary>
-	private int bft()
+	private int ReadHeader()
 	{
-		this.bef.Position = 0;
-		BinaryReader reader = new BinaryReader(this.bef);
+		this.routineStream.Position = 0;
+		BinaryReader reader = new BinaryReader(this.routineStream);
 		this.typeNames = new string[reader.ReadInt32()];
 		for (int i = 0; i < this.typeNames.Length; i++)
 		{
@@ -129,7 +129,7 @@ internal sealed partial class ReflectionInterpreter
 		{
 			this.routinePositions.Add(reader.ReadString(), reader.ReadInt64());
 		}
-		return (int)this.bef.Position;
+		return (int)this.routineStream.Position;
 	}
 
 	/// <summary>
@@ -145,7 +145,7 @@ internal sealed partial class ReflectionInterpreter
 		return table;
 	}
 
-	private long bft(string name)
+	private long RoutinePosition(string name)
 	{
 		return this.routinePositions[name];
 	}
@@ -153,12 +153,12 @@ internal sealed partial class ReflectionInterpreter
 	/// <summary>
 	/// The header holds the routine's own key.
 	/// </summary>
-	private void bvi(BinaryReader reader)
+	private void ReadRoutineHeader(BinaryReader reader)
 	{
 		reader.ReadString();
 	}
 
-	private RoutineDescriptor bvh(BinaryReader reader)
+	private RoutineDescriptor ReadDescriptor(BinaryReader reader)
 	{
 		global::ParameterInfo[] parameters = new global::ParameterInfo[reader.ReadInt32()];
 		for (int i = 0; i < parameters.Length; i++)
@@ -168,41 +168,41 @@ internal sealed partial class ReflectionInterpreter
 		return new RoutineDescriptor(parameters, reader.ReadBoolean(), reader.ReadInt32());
 	}
 
-	private TypedValue[] bve(BinaryReader reader)
+	private TypedValue[] ReadLocals(BinaryReader reader)
 	{
 		TypedValue[] locals = new TypedValue[reader.ReadInt32()];
 		for (int i = 0; i < locals.Length; i++)
 		{
-			locals[i] = TypeWrapping.CreateWrapper(null, this.bvr(reader.ReadInt32()));
+			locals[i] = TypeWrapping.CreateWrapper(null, this.ResolveType(reader.ReadInt32()));
 		}
 		return locals;
 	}
 
-	private byte[] bvk(BinaryReader reader)
+	private byte[] ReadCode(BinaryReader reader)
 	{
 		return reader.ReadBytes(reader.ReadInt32());
 	}
 
-	private void bvx()
+	private void ResetState()
 	{
 		this.stack = new Stack<TypedValue>();
 		this.finished = false;
-		this.bep = 0;
+		this.codePosition = 0;
 	}
 
-	private Type bvr(int token)
+	private Type ResolveType(int token)
 	{
 		return Type.GetType(this.typeNames[token], true);
 	}
 
-	private MethodBase bvt(int token)
+	private MethodBase ResolveMethod(int token)
 	{
-		return this.bvr(this.methodTable[token * 2]).Module.ResolveMethod(this.methodTable[token * 2 + 1]);
+		return this.ResolveType(this.methodTable[token * 2]).Module.ResolveMethod(this.methodTable[token * 2 + 1]);
 	}
 
-	private FieldInfo bvq(int token)
+	private FieldInfo ResolveField(int token)
 	{
-		return this.bvr(this.fieldTable[token * 2]).Module.ResolveField(this.fieldTable[token * 2 + 1]);
+		return this.ResolveType(this.fieldTable[token * 2]).Module.ResolveField(this.fieldTable[token * 2 + 1]);
 	}
 
 	#endregion
@@ -213,41 +213,41 @@ internal sealed partial class ReflectionInterpreter
 	/// Runs the loaded routine and returns the value it leaves, or null. By-ref arguments get their
 	/// new values back in the caller's array.
 	/// </summary>
-	private object bft(object[] arguments, Type[] parameterTypes, Type[] genericArguments, object[] extra)
+	private object Run(object[] arguments, Type[] parameterTypes, Type[] genericArguments, object[] extra)
 	{
-		this.bet = this.PrepareArguments(arguments);
-		this.bes = new CodeReader(this.bff);
-		while (!this.finished && this.bep < this.bff.Length)
+		this.pendingArguments = this.PrepareArguments(arguments);
+		this.codeReader = new CodeReader(this.code);
+		while (!this.finished && this.codePosition < this.code.Length)
 		{
 			this.DispatchHandler();
 		}
-		global::ParameterInfo[] parameters = this.beg.bri();
+		global::ParameterInfo[] parameters = this.descriptor.bri();
 		for (int i = 0; i < parameters.Length; i++)
 		{
 			if (parameters[i].ara())
 			{
-				arguments[i] = this.bfx(this.bet[i]).BoxedValue();
+				arguments[i] = this.Dereference(this.pendingArguments[i]).BoxedValue();
 			}
 		}
-		return (this.stack.Count > 0) ? this.bwa().BoxedValue() : null;
+		return (this.stack.Count > 0) ? this.Pop().BoxedValue() : null;
 	}
 
-	private void bfx()
+	private void Finish()
 	{
 		this.finished = true;
 	}
 
-	private TypedValue bwa()
+	private TypedValue Pop()
 	{
 		return this.stack.Pop();
 	}
 
-	private void bif(TypedValue value)
+	private void Push(TypedValue value)
 	{
 		this.stack.Push(value);
 	}
 
-	private TypedValue bft(CodeReader reader, Owner owner)
+	private TypedValue ReadOperand(CodeReader reader, Owner owner)
 	{
 		if (owner == Owner.None)
 		{
@@ -262,17 +262,17 @@ internal sealed partial class ReflectionInterpreter
 	/// Pops the arguments, then the target unless the method is static or a constructor to create
 	/// an object with, and invokes the method. By-ref results are written back through their links.
 	/// </summary>
-	private void bvp(MethodBase method, bool createsObject)
+	private void InvokeMethod(MethodBase method, bool createsObject)
 	{
 		System.Reflection.ParameterInfo[] parameters = method.GetParameters();
 		TypedValue[] popped = new TypedValue[parameters.Length];
 		object[] values = new object[parameters.Length];
 		for (int i = parameters.Length - 1; i >= 0; i--)
 		{
-			popped[i] = this.bwa();
+			popped[i] = this.Pop();
 			values[i] = popped[i].BoxedValue();
 		}
-		object target = (createsObject || method.IsStatic) ? null : this.bwa().BoxedValue();
+		object target = (createsObject || method.IsStatic) ? null : this.Pop().BoxedValue();
 		object result;
 		try
 		{
@@ -287,13 +287,13 @@ internal sealed partial class ReflectionInterpreter
 		{
 			if (parameters[i].ParameterType.IsByRef && popped[i].IsReference())
 			{
-				this.bvl(popped[i], TypeWrapping.CreateWrapper(values[i], parameters[i].ParameterType));
+				this.StoreIndirect(popped[i], TypeWrapping.CreateWrapper(values[i], parameters[i].ParameterType));
 			}
 		}
 		Type resultType = createsObject ? method.DeclaringType : ((MethodInfo)method).ReturnType;
 		if (resultType != typeof(void))
 		{
-			this.bif(TypeWrapping.CreateWrapper(result, resultType));
+			this.Push(TypeWrapping.CreateWrapper(result, resultType));
 		}
 	}
 
@@ -304,7 +304,7 @@ internal sealed partial class ReflectionInterpreter
 	/// <summary>
 	/// The value a reference points at.
 	/// </summary>
-	private TypedValue bfx(TypedValue reference)
+	private TypedValue Dereference(TypedValue reference)
 	{
 		ComponentLink link = reference as ComponentLink;
 		if (link != null)
@@ -317,7 +317,7 @@ internal sealed partial class ReflectionInterpreter
 	/// <summary>
 	/// Stores a value through a reference.
 	/// </summary>
-	private void bvl(TypedValue reference, TypedValue value)
+	private void StoreIndirect(TypedValue reference, TypedValue value)
 	{
 		ComponentLink link = reference as ComponentLink;
 		if (link != null)
@@ -328,44 +328,44 @@ internal sealed partial class ReflectionInterpreter
 		reference.SetValue(value.BoxedValue());
 	}
 
-	private long bvz()
+	private long PopIndex()
 	{
-		return Convert.ToInt64(this.bwa().BoxedValue());
+		return Convert.ToInt64(this.Pop().BoxedValue());
 	}
 
-	private bool bft(TypedValue left, TypedValue right)
+	private bool IsGreater(TypedValue left, TypedValue right)
 	{
 		return Comparer.Default.Compare(left.BoxedValue(), right.BoxedValue()) > 0;
 	}
 
-	private void bft(object value)
+	private void Throw(object value)
 	{
 		throw (Exception)value;
 	}
 
-	private void bft(Type elementType, object item, long index, Array array)
+	private void StoreElement(Type elementType, object item, long index, Array array)
 	{
 		array.SetValue(TypeWrapping.CreateWrapper(item, elementType).BoxedValue(), index);
 	}
 
-	private void bfx(Type elementType)
+	private void LoadElement(Type elementType)
 	{
-		long index = this.bvz();
-		Array array = (Array)this.bwa().BoxedValue();
-		this.bif(TypeWrapping.CreateWrapper(array.GetValue(index), elementType));
+		long index = this.PopIndex();
+		Array array = (Array)this.Pop().BoxedValue();
+		this.Push(TypeWrapping.CreateWrapper(array.GetValue(index), elementType));
 	}
 
-	private void bft(Type elementType)
+	private void NewArray(Type elementType)
 	{
-		int length = Convert.ToInt32(this.bwa().BoxedValue());
-		this.bif(TypeWrapping.CreateWrapper(Array.CreateInstance(elementType, length), elementType.MakeArrayType()));
+		int length = Convert.ToInt32(this.Pop().BoxedValue());
+		this.Push(TypeWrapping.CreateWrapper(Array.CreateInstance(elementType, length), elementType.MakeArrayType()));
 	}
 
 	/// <summary>
 	/// Multiplies as double when either side is floating point, else as long; two Int32 values give
 	/// an Int32, and checkOverflow makes a result outside that range throw OverflowException.
 	/// </summary>
-	private static TypedValue bwn(TypedValue left, TypedValue right, bool checkOverflow)
+	private static TypedValue Multiply(TypedValue left, TypedValue right, bool checkOverflow)
 	{
 		if (ReflectionInterpreter.IsFloating(left) || ReflectionInterpreter.IsFloating(right))
 		{
@@ -382,16 +382,16 @@ internal sealed partial class ReflectionInterpreter
 	}
 
 	/// <summary>
-	/// Divides the two values on top of the stack like bwn multiplies them; isUnsigned reads both
+	/// Divides the two values on top of the stack like Multiply multiplies them; isUnsigned reads both
 	/// integers as unsigned. Integer division by zero throws DivideByZeroException.
 	/// </summary>
-	private void bia(bool isUnsigned)
+	private void Divide(bool isUnsigned)
 	{
-		TypedValue right = this.bwa();
-		TypedValue left = this.bwa();
+		TypedValue right = this.Pop();
+		TypedValue left = this.Pop();
 		if (ReflectionInterpreter.IsFloating(left) || ReflectionInterpreter.IsFloating(right))
 		{
-			this.bif(TypeWrapping.CreateWrapper(Convert.ToDouble(left.BoxedValue()) / Convert.ToDouble(right.BoxedValue()), typeof(double)));
+			this.Push(TypeWrapping.CreateWrapper(Convert.ToDouble(left.BoxedValue()) / Convert.ToDouble(right.BoxedValue()), typeof(double)));
 			return;
 		}
 		long first = Convert.ToInt64(left.BoxedValue());
@@ -399,10 +399,10 @@ internal sealed partial class ReflectionInterpreter
 		if (left.Kind() == ValueKind.Int32 && right.Kind() == ValueKind.Int32)
 		{
 			int quotient = isUnsigned ? (int)((uint)first / (uint)second) : (int)first / (int)second;
-			this.bif(TypeWrapping.CreateWrapper(quotient, typeof(int)));
+			this.Push(TypeWrapping.CreateWrapper(quotient, typeof(int)));
 			return;
 		}
-		this.bif(TypeWrapping.CreateWrapper(isUnsigned ? (long)((ulong)first / (ulong)second) : first / second, typeof(long)));
+		this.Push(TypeWrapping.CreateWrapper(isUnsigned ? (long)((ulong)first / (ulong)second) : first / second, typeof(long)));
 	}
 
 	private static bool IsFloating(TypedValue value)
@@ -416,30 +416,30 @@ internal sealed partial class ReflectionInterpreter
 
 	private void AddValues(bool checkOverflow, bool isUnsigned)
 	{
-		TypedValue right = this.bwa();
-		this.bif(ReflectionInterpreter.Add(this.bwa(), right, checkOverflow, isUnsigned));
+		TypedValue right = this.Pop();
+		this.Push(ReflectionInterpreter.Add(this.Pop(), right, checkOverflow, isUnsigned));
 	}
 
 	private void SubtractValues(bool checkOverflow, bool isUnsigned)
 	{
-		TypedValue right = this.bwa();
-		this.bif(ReflectionInterpreter.Subtract(this.bwa(), right, checkOverflow, isUnsigned));
+		TypedValue right = this.Pop();
+		this.Push(ReflectionInterpreter.Subtract(this.Pop(), right, checkOverflow, isUnsigned));
 	}
 
 	private void HandleShiftLeft(TypedValue operand)
 	{
-		TypedValue shift = this.bwa();
-		this.bif(this.ShiftLeft(this.bwa(), shift));
+		TypedValue shift = this.Pop();
+		this.Push(this.ShiftLeft(this.Pop(), shift));
 	}
 
 	private void HandleCastClass(TypedValue operand)
 	{
-		TypedValue value = this.bwa();
-		if (!this.IsAssignableTo(value, this.bvr(((IXxSource)operand).xx())))
+		TypedValue value = this.Pop();
+		if (!this.IsAssignableTo(value, this.ResolveType(((IXxSource)operand).xx())))
 		{
 			throw new InvalidCastException();
 		}
-		this.bif(value);
+		this.Push(value);
 	}
 
 	#endregion

@@ -12,11 +12,11 @@ internal sealed partial class ReflectionInterpreter
 	{
 		// Operands are popped in reverse, so the value pushed last is the right-hand side. The
 		// result is pushed as the integer 1 or 0, not as a boolean.
-		TypedValue right = this.bwa();
-		TypedValue left = this.bwa();
+		TypedValue right = this.Pop();
+		TypedValue left = this.Pop();
 		IXxSource result = new IXxSource();
-		result.xx(this.bft(left, right) ? 1 : 0);
-		this.bif(result);
+		result.xx(this.IsGreater(left, right) ? 1 : 0);
+		this.Push(result);
 	}
 
 	/// <summary>
@@ -52,7 +52,7 @@ internal sealed partial class ReflectionInterpreter
 	/// </summary>
 	private void ConvertToInt16(bool checkOverflow)
 	{
-		TypedValue value = this.bwa();
+		TypedValue value = this.Pop();
 		short result;
 		switch (value.Kind())
 		{
@@ -77,19 +77,19 @@ internal sealed partial class ReflectionInterpreter
 		}
 		IXxSource converted = new IXxSource();
 		converted.xx((int)result);
-		this.bif(converted);
+		this.Push(converted);
 	}
 
 	public object Execute(Stream stream, string name, object[] arguments, Type[] parameterTypes = null, Type[] genericArguments = null, object[] extra = null)
 	{
-		this.bef = stream;
-		this.bft(name, stream);
-		return this.bft(arguments, parameterTypes, genericArguments, extra);
+		this.routineStream = stream;
+		this.LoadRoutine(name, stream);
+		return this.Run(arguments, parameterTypes, genericArguments, extra);
 	}
 
 	private void HandleFinish(TypedValue operand)
 	{
-		this.bfx();
+		this.Finish();
 	}
 
 	/// <summary>
@@ -102,21 +102,21 @@ internal sealed partial class ReflectionInterpreter
 		// Without it, two loads sharing a source could interleave their positions.
 		lock (source)
 		{
-			int baseOffset = this.bft();
+			int baseOffset = this.ReadHeader();
 			OffsetStream stream = new OffsetStream(source, baseOffset);
-			this.beo = new BinaryReader(stream);
+			this.routineReader = new BinaryReader(stream);
 			if (name != null)
 			{
 				// A non-null name overrides the position passed in, so that position only matters
 				// for unnamed loads.
-				position = this.bft(name);
+				position = this.RoutinePosition(name);
 			}
-			this.beo.BaseStream.Seek(position, SeekOrigin.Begin);
-			this.bvi(this.beo);
-			this.beg = this.bvh(this.beo);
-			this.bey = this.bve(this.beo);
-			this.bvx();
-			this.bff = this.bvk(this.beo);
+			this.routineReader.BaseStream.Seek(position, SeekOrigin.Begin);
+			this.ReadRoutineHeader(this.routineReader);
+			this.descriptor = this.ReadDescriptor(this.routineReader);
+			this.locals = this.ReadLocals(this.routineReader);
+			this.ResetState();
+			this.code = this.ReadCode(this.routineReader);
 		}
 	}
 
@@ -224,8 +224,8 @@ internal sealed partial class ReflectionInterpreter
 
 	private void HandleObjectOperand(TypedValue operand)
 	{
-		TypedValue value = this.bwa();
-		this.bft(value.BoxedValue());
+		TypedValue value = this.Pop();
+		this.Throw(value.BoxedValue());
 	}
 
 	/// <summary>
@@ -234,29 +234,29 @@ internal sealed partial class ReflectionInterpreter
 	/// </summary>
 	private void DispatchHandler()
 	{
-		int key = this.bes.apv();
+		int key = this.codeReader.apv();
 		ReflectionInterpreter.HandlerBinding binding;
-		if (!this.bfj.TryGetValue(key, out binding))
+		if (!this.handlers.TryGetValue(key, out binding))
 		{
 			throw new InvalidOperationException(ResourceStrings.GetString(-306396355));
 		}
-		binding.Callback(this.bft(this.bes, binding.Target.GetOwner()));
-		this.bep = this.bes.apt().bum();
+		binding.Callback(this.ReadOperand(this.codeReader, binding.Target.GetOwner()));
+		this.codePosition = this.codeReader.apt().bum();
 	}
 
 	private void StoreField(TypedValue operand)
 	{
 		object owner;
 		int token = ((IXxSource)operand).xx();
-		FieldInfo field = this.bvq(token);
+		FieldInfo field = this.ResolveField(token);
 		// The value is popped before the target, because the target was pushed first.
-		TypedValue value = this.bwa();
-		TypedValue target = this.bwa();
+		TypedValue value = this.Pop();
+		TypedValue target = this.Pop();
 		if (target.IsReference())
 		{
 			// For a reference, the value it points at is loaded. For a boxed value type, this
 			// gives a copy that must be written back.
-			owner = this.bfx(target).BoxedValue();
+			owner = this.Dereference(target).BoxedValue();
 		}
 		else
 		{
@@ -272,22 +272,22 @@ internal sealed partial class ReflectionInterpreter
 		// the reference so the caller sees the new field value.
 		if (target.IsReference() && owner != null && owner.GetType().IsValueType)
 		{
-			this.bvl(target, TypeWrapping.CreateWrapper(owner, null));
+			this.StoreIndirect(target, TypeWrapping.CreateWrapper(owner, null));
 		}
 	}
 
 	private void HandleBinaryOperation(TypedValue operand)
 	{
-		TypedValue right = this.bwa();
-		TypedValue left = this.bwa();
-		this.bif(ReflectionInterpreter.bwn(left, right, false));
+		TypedValue right = this.Pop();
+		TypedValue left = this.Pop();
+		this.Push(ReflectionInterpreter.Multiply(left, right, false));
 	}
 
 	private void PushConstantFour(TypedValue operand)
 	{
 		IXxSource value = new IXxSource();
 		value.xx(4);
-		this.bif(value);
+		this.Push(value);
 	}
 
 	/// <summary>
@@ -296,9 +296,9 @@ internal sealed partial class ReflectionInterpreter
 	/// </summary>
 	private void StoreInt64Element(TypedValue operand)
 	{
-		object item = this.bwa().BoxedValue();
-		long index = this.bvz();
-		Array array = (Array)this.bwa().BoxedValue();
+		object item = this.Pop().BoxedValue();
+		long index = this.PopIndex();
+		Array array = (Array)this.Pop().BoxedValue();
 		Type elementType = array.GetType().GetElementType();
 		if (elementType == typeof(long))
 		{
@@ -316,10 +316,10 @@ internal sealed partial class ReflectionInterpreter
 		// arrays are stored as long.
 		if (elementType.IsEnum)
 		{
-			this.bft(elementType, item, index, array);
+			this.StoreElement(elementType, item, index, array);
 			return;
 		}
-		this.bft(typeof(long), item, index, array);
+		this.StoreElement(typeof(long), item, index, array);
 	}
 
 	/// <summary>
@@ -329,24 +329,24 @@ internal sealed partial class ReflectionInterpreter
 	private void CallWithPendingArguments(TypedValue operand)
 	{
 		IXxSource token = (IXxSource)operand;
-		MethodBase method = this.bvt(token.xx());
-		foreach (TypedValue argument in this.bet)
+		MethodBase method = this.ResolveMethod(token.xx());
+		foreach (TypedValue argument in this.pendingArguments)
 		{
-			this.bif(argument);
+			this.Push(argument);
 		}
-		this.bvp(method, false);
+		this.InvokeMethod(method, false);
 	}
 
 	private void CallMethod(TypedValue operand)
 	{
 		IXxSource token = (IXxSource)operand;
-		MethodBase method = this.bvt(token.xx());
-		this.bvp(method, false);
+		MethodBase method = this.ResolveMethod(token.xx());
+		this.InvokeMethod(method, false);
 	}
 
 	private void ConvertToByteChecked(TypedValue operand)
 	{
-		TypedValue value = this.bwa();
+		TypedValue value = this.Pop();
 		byte result;
 		switch (value.Kind())
 		{
@@ -369,19 +369,19 @@ internal sealed partial class ReflectionInterpreter
 		}
 		IXxSource converted = new IXxSource();
 		converted.xx((int)result);
-		this.bif(converted);
+		this.Push(converted);
 	}
 
 	private void HandleInt16(TypedValue operand)
 	{
-		this.bfx(typeof(short));
+		this.LoadElement(typeof(short));
 	}
 
 	private void StoreByteElement(TypedValue operand)
 	{
-		object item = this.bwa().BoxedValue();
-		long index = this.bvz();
-		Array array = (Array)this.bwa().BoxedValue();
+		object item = this.Pop().BoxedValue();
+		long index = this.PopIndex();
+		Array array = (Array)this.Pop().BoxedValue();
 		Type elementType = array.GetType().GetElementType();
 		if (elementType == typeof(sbyte))
 		{
@@ -403,16 +403,16 @@ internal sealed partial class ReflectionInterpreter
 		}
 		if (elementType.IsEnum)
 		{
-			this.bft(elementType, item, index, array);
+			this.StoreElement(elementType, item, index, array);
 			return;
 		}
-		this.bft(typeof(sbyte), item, index, array);
+		this.StoreElement(typeof(sbyte), item, index, array);
 	}
 
 	private void LoadIndirect(Type type)
 	{
-		TypedValue address = this.bwa();
-		this.bif(TypeWrapping.CreateWrapper(this.bfx(address).BoxedValue(), type));
+		TypedValue address = this.Pop();
+		this.Push(TypeWrapping.CreateWrapper(this.Dereference(address).BoxedValue(), type));
 	}
 
 	private static TypedValue Add(TypedValue left, TypedValue right, bool checkOverflow, bool isUnsigned)
@@ -437,8 +437,8 @@ internal sealed partial class ReflectionInterpreter
 	private void HandleTypeToken(TypedValue operand)
 	{
 		int token = ((IXxSource)operand).xx();
-		Type type = this.bvr(token);
-		this.bft(type);
+		Type type = this.ResolveType(token);
+		this.NewArray(type);
 	}
 
 	/// <summary>
@@ -447,13 +447,13 @@ internal sealed partial class ReflectionInterpreter
 	/// </summary>
 	private TypedValue[] PrepareArguments(object[] arguments)
 	{
-		global::ParameterInfo[] parameters = this.beg.bri();
+		global::ParameterInfo[] parameters = this.descriptor.bri();
 		int count = parameters.Length;
 		TypedValue[] values = new TypedValue[count];
 		for (int i = 0; i < count; i++)
 		{
 			object argument = arguments[i];
-			Type declaredType = this.bvr(parameters[i].__n904ea61095daa97da80c8520());
+			Type declaredType = this.ResolveType(parameters[i].__n904ea61095daa97da80c8520());
 			Type actualType = null;
 			Type elementType = TypeModifiers.UnwrapElementType(declaredType);
 			// For these element types, the declared type is kept even when a runtime argument is
@@ -476,7 +476,7 @@ internal sealed partial class ReflectionInterpreter
 		}
 		// For an instance method on a value type, slot 0 is the receiver. It is wrapped in a link
 		// so that changes reach the caller's value rather than a copy.
-		if (!this.beg.brj() && this.bvr(this.beg.brl()).IsValueType)
+		if (!this.descriptor.brj() && this.ResolveType(this.descriptor.brl()).IsValueType)
 		{
 			ComponentLink link = new ComponentLink();
 			link.Inner(values[0]);
@@ -503,7 +503,7 @@ internal sealed partial class ReflectionInterpreter
 
 	private void ConvertToInt64Checked(TypedValue operand)
 	{
-		TypedValue value = this.bwa();
+		TypedValue value = this.Pop();
 		long result;
 		switch (value.Kind())
 		{
@@ -528,17 +528,17 @@ internal sealed partial class ReflectionInterpreter
 		}
 		Int64Node converted = new Int64Node();
 		converted.NumericValue(result);
-		this.bif(converted);
+		this.Push(converted);
 	}
 
 	private void PushOperand(TypedValue operand)
 	{
-		this.bif(operand);
+		this.Push(operand);
 	}
 
-	private void HandleDispatch(TypedValue operand)
+	private void HandleDivide(TypedValue operand)
 	{
-		this.bia(false);
+		this.Divide(false);
 	}
 
 	private delegate object InvokeCallback(object target, object[] arguments);
