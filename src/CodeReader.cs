@@ -10,12 +10,12 @@ internal sealed class CodeReader : BinaryReader
 	{
 	}
 
-	public int apv()
+	public int ReadOpcode()
 	{
 		return this.ReadInt16();
 	}
 
-	public OffsetStream apt()
+	public OffsetStream CodeStream()
 	{
 		return (OffsetStream)this.BaseStream;
 	}

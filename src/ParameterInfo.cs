@@ -13,12 +13,12 @@ internal sealed class ParameterInfo
 		this.isByRef = isByRef;
 	}
 
-	public int __n904ea61095daa97da80c8520()
+	public int TypeToken()
 	{
 		return this.typeToken;
 	}
 
-	public bool ara()
+	public bool IsByRef()
 	{
 		return this.isByRef;
 	}

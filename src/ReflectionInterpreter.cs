@@ -221,10 +221,10 @@ internal sealed partial class ReflectionInterpreter
 		{
 			this.DispatchHandler();
 		}
-		global::ParameterInfo[] parameters = this.descriptor.bri();
+		global::ParameterInfo[] parameters = this.descriptor.Parameters();
 		for (int i = 0; i < parameters.Length; i++)
 		{
-			if (parameters[i].ara())
+			if (parameters[i].IsByRef())
 			{
 				arguments[i] = this.Dereference(this.pendingArguments[i]).BoxedValue();
 			}
@@ -446,12 +446,12 @@ internal sealed partial class ReflectionInterpreter
 
 	private partial struct MethodKey
 	{
-		public MethodBase bnv()
+		public MethodBase Method()
 		{
 			return this.method;
 		}
 
-		public bool bwu()
+		public bool Option()
 		{
 			return this.option;
 		}

@@ -17,17 +17,17 @@ internal sealed class RoutineDescriptor
 		this.declaringTypeToken = declaringTypeToken;
 	}
 
-	public ParameterInfo[] bri()
+	public ParameterInfo[] Parameters()
 	{
 		return this.parameters;
 	}
 
-	public bool brj()
+	public bool IsStatic()
 	{
 		return this.isStatic;
 	}
 
-	public int brl()
+	public int DeclaringTypeToken()
 	{
 		return this.declaringTypeToken;
 	}

@@ -234,14 +234,14 @@ internal sealed partial class ReflectionInterpreter
 	/// </summary>
 	private void DispatchHandler()
 	{
-		int key = this.codeReader.apv();
+		int key = this.codeReader.ReadOpcode();
 		ReflectionInterpreter.HandlerBinding binding;
 		if (!this.handlers.TryGetValue(key, out binding))
 		{
 			throw new InvalidOperationException(ResourceStrings.GetString(-306396355));
 		}
 		binding.Callback(this.ReadOperand(this.codeReader, binding.Target.GetOwner()));
-		this.codePosition = this.codeReader.apt().bum();
+		this.codePosition = this.codeReader.CodeStream().RelativePosition();
 	}
 
 	private void StoreField(TypedValue operand)
@@ -447,18 +447,18 @@ internal sealed partial class ReflectionInterpreter
 	/// </summary>
 	private TypedValue[] PrepareArguments(object[] arguments)
 	{
-		global::ParameterInfo[] parameters = this.descriptor.bri();
+		global::ParameterInfo[] parameters = this.descriptor.Parameters();
 		int count = parameters.Length;
 		TypedValue[] values = new TypedValue[count];
 		for (int i = 0; i < count; i++)
 		{
 			object argument = arguments[i];
-			Type declaredType = this.ResolveType(parameters[i].__n904ea61095daa97da80c8520());
+			Type declaredType = this.ResolveType(parameters[i].TypeToken());
 			Type actualType = null;
 			Type elementType = TypeModifiers.UnwrapElementType(declaredType);
 			// For these element types, the declared type is kept even when a runtime argument is
 			// present.
-			if (elementType == NodeHelper.hj || NodeHelper.hn(elementType))
+			if (elementType == NodeHelper.ObjectType || NodeHelper.IsPrimitive(elementType))
 			{
 				actualType = declaredType;
 			}
@@ -476,7 +476,7 @@ internal sealed partial class ReflectionInterpreter
 		}
 		// For an instance method on a value type, slot 0 is the receiver. It is wrapped in a link
 		// so that changes reach the caller's value rather than a copy.
-		if (!this.descriptor.brj() && this.ResolveType(this.descriptor.brl()).IsValueType)
+		if (!this.descriptor.IsStatic() && this.ResolveType(this.descriptor.DeclaringTypeToken()).IsValueType)
 		{
 			ComponentLink link = new ComponentLink();
 			link.Inner(values[0]);
@@ -486,7 +486,7 @@ internal sealed partial class ReflectionInterpreter
 		{
 			// Parameters flagged this way are also wrapped in a link. A receiver slot that matches
 			// both checks gets wrapped twice.
-			if (parameters[j].ara())
+			if (parameters[j].IsByRef())
 			{
 				ComponentLink link = new ComponentLink();
 				link.Inner(values[j]);
@@ -613,7 +613,7 @@ internal sealed partial class ReflectionInterpreter
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return this.bnv().GetHashCode() ^ this.bwu().GetHashCode();
+			return this.Method().GetHashCode() ^ this.Option().GetHashCode();
 		}
 
 		public override bool Equals(object other)
@@ -630,7 +630,7 @@ internal sealed partial class ReflectionInterpreter
 		{
 			// The method is compared by reference identity, not through MethodBase.Equals. Two
 			// distinct objects describing the same method are different keys.
-			if ((object)this.bnv() == (object)other.bnv() && this.bwu() == other.bwu())
+			if ((object)this.Method() == (object)other.Method() && this.Option() == other.Option())
 			{
 				return true;
 			}
