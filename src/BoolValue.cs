@@ -4,24 +4,24 @@ internal sealed class BoolValue : TypedValue
 {
 	private bool value;
 
-	public bool xv()
+	public bool Value()
 	{
 		return this.value;
 	}
 
-	public void xv(bool value)
+	public void Value(bool value)
 	{
 		this.value = value;
 	}
 
 	public override object BoxedValue()
 	{
-		return this.xv();
+		return this.Value();
 	}
 
 	public override void SetValue(object value)
 	{
-		this.xv(Convert.ToBoolean(value));
+		this.Value(Convert.ToBoolean(value));
 	}
 
 	public override ValueKind Kind()

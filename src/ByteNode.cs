@@ -4,24 +4,24 @@ internal sealed class ByteNode : TypedValue
 {
 	private byte value;
 
-	public byte gg()
+	public byte Value()
 	{
 		return this.value;
 	}
 
-	public void gg(byte value)
+	public void Value(byte value)
 	{
 		this.value = value;
 	}
 
 	public override object BoxedValue()
 	{
-		return this.gg();
+		return this.Value();
 	}
 
 	public override void SetValue(object value)
 	{
-		this.gg(Convert.ToByte(value));
+		this.Value(Convert.ToByte(value));
 	}
 
 	public override ValueKind Kind()

@@ -4,24 +4,24 @@ internal sealed class DoubleValue : TypedValue
 {
 	private double value;
 
-	public double atk()
+	public double Value()
 	{
 		return this.value;
 	}
 
-	public void atk(double value)
+	public void Value(double value)
 	{
 		this.value = value;
 	}
 
 	public override object BoxedValue()
 	{
-		return this.atk();
+		return this.Value();
 	}
 
 	public override void SetValue(object value)
 	{
-		this.atk(Convert.ToDouble(value));
+		this.Value(Convert.ToDouble(value));
 	}
 
 	public override ValueKind Kind()

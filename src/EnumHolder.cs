@@ -21,14 +21,14 @@ internal sealed class EnumHolder : TypedValue
 		this.enumValue = value;
 	}
 
-	public System.Enum ady()
+	public System.Enum Value()
 	{
 		return this.enumValue;
 	}
 
 	public override object BoxedValue()
 	{
-		return this.ady();
+		return this.Value();
 	}
 
 	public override void SetValue(object value)

@@ -4,24 +4,24 @@ internal sealed class FloatValue : TypedValue
 {
 	private float value;
 
-	public float awy()
+	public float Value()
 	{
 		return this.value;
 	}
 
-	public void awy(float value)
+	public void Value(float value)
 	{
 		this.value = value;
 	}
 
 	public override object BoxedValue()
 	{
-		return this.awy();
+		return this.Value();
 	}
 
 	public override void SetValue(object value)
 	{
-		this.awy(Convert.ToSingle(value));
+		this.Value(Convert.ToSingle(value));
 	}
 
 	public override ValueKind Kind()

@@ -71,51 +71,51 @@ internal sealed class Int64Node : TypedValue
         {
             case ValueKind.Boolean:
                 // A boolean becomes 0 or 1.
-                NumericValue((long)Convert.ToByte(((BoolValue)other).xv()));
+                NumericValue((long)Convert.ToByte(((BoolValue)other).Value()));
                 break;
             case ValueKind.Byte:
-                NumericValue((long)((ByteNode)other).gg());
+                NumericValue((long)((ByteNode)other).Value());
                 break;
             case ValueKind.Int16:
-                NumericValue((long)((Counter16)other).Level());
+                NumericValue((long)((Int16Value)other).Value());
                 break;
             case ValueKind.Int32:
-                NumericValue((long)((IXxSource)other).xx());
+                NumericValue((long)((Int32Value)other).Value());
                 break;
             case ValueKind.SByte:
-                NumericValue((long)((SByteVariant)other).GetValue());
+                NumericValue((long)((SByteVariant)other).Value());
                 break;
             case ValueKind.UInt16:
                 NumericValue((long)((UInt16Value)other).GetValue());
                 break;
             case ValueKind.UInt32:
-                NumericValue((long)((DoubleValue2)other).axa());
+                NumericValue((long)((UInt32Value)other).Value());
                 break;
             case ValueKind.Int64:
                 NumericValue(((Int64Node)other).NumericValue());
                 break;
             case ValueKind.Char:
-                NumericValue((long)((CharValue2)other).go());
+                NumericValue((long)((CharValue)other).Value());
                 break;
             case ValueKind.Enum:
-                NumericValue(Convert.ToInt64((object)((EnumHolder)other).ady()));
+                NumericValue(Convert.ToInt64((object)((EnumHolder)other).Value()));
                 break;
             case ValueKind.String:
                 // The string is parsed as a number; text that is not numeric throws
                 // FormatException.
-                NumericValue(Convert.ToInt64(((StringNode)other).bca()));
+                NumericValue(Convert.ToInt64(((StringNode)other).Value()));
                 break;
             case ValueKind.IntPtr:
-                NumericValue((long)(IntPtr)((IXzSource)other).xz());
+                NumericValue((long)(IntPtr)((IntPtrValue)other).Value());
                 break;
             case ValueKind.UIntPtr:
                 NumericValue((long)(ulong)((UIntPtrNode)other).NativeValue());
                 break;
             case ValueKind.Single:
-                NumericValue((long)((FloatValue)other).awy());
+                NumericValue((long)((FloatValue)other).Value());
                 break;
             case ValueKind.Double:
-                NumericValue((long)((DoubleValue)other).atk());
+                NumericValue((long)((DoubleValue)other).Value());
                 break;
             default:
                 // A kind not listed here is rejected instead of leaving the old value in place.

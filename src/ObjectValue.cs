@@ -66,7 +66,7 @@ internal sealed class ObjectValue : TypedValue
             }
             case ValueKind.String:
             {
-                Object a = ((StringNode)((Object)Value)).bca();
+                Object a = ((StringNode)((Object)Value)).Value();
 
                 SetContent(a);
                 break;

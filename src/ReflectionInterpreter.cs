@@ -253,8 +253,8 @@ internal sealed partial class ReflectionInterpreter
 		{
 			return null;
 		}
-		IXxSource operand = new IXxSource();
-		operand.xx(reader.ReadInt32());
+		Int32Value operand = new Int32Value();
+		operand.Value(reader.ReadInt32());
 		return operand;
 	}
 
@@ -435,7 +435,7 @@ internal sealed partial class ReflectionInterpreter
 	private void HandleCastClass(TypedValue operand)
 	{
 		TypedValue value = this.Pop();
-		if (!this.IsAssignableTo(value, this.ResolveType(((IXxSource)operand).xx())))
+		if (!this.IsAssignableTo(value, this.ResolveType(((Int32Value)operand).Value())))
 		{
 			throw new InvalidCastException();
 		}

@@ -4,24 +4,24 @@ internal sealed class SByteVariant : TypedValue
 {
 	private sbyte value;
 
-	public sbyte GetValue()
+	public sbyte Value()
 	{
 		return this.value;
 	}
 
-	public void GetValue(sbyte value)
+	public void Value(sbyte value)
 	{
 		this.value = value;
 	}
 
 	public override object BoxedValue()
 	{
-		return this.GetValue();
+		return this.Value();
 	}
 
 	public override void SetValue(object value)
 	{
-		this.GetValue(Convert.ToSByte(value));
+		this.Value(Convert.ToSByte(value));
 	}
 
 	public override ValueKind Kind()

@@ -2,24 +2,24 @@ internal sealed class StringNode : TypedValue
 {
 	private string value;
 
-	public object bca()
+	public object Value()
 	{
 		return this.value;
 	}
 
-	public void bca(string value)
+	public void Value(string value)
 	{
 		this.value = value;
 	}
 
 	public override object BoxedValue()
 	{
-		return this.bca();
+		return this.Value();
 	}
 
 	public override void SetValue(object value)
 	{
-		this.bca((string)value);
+		this.Value((string)value);
 	}
 
 	public override ValueKind Kind()

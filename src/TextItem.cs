@@ -48,7 +48,7 @@ internal sealed class TextItem : TypedValue
 			SetText(((TextItem)a).GetText());
 			break;
 		case ValueKind.String:
-			SetText((string)((StringNode)a).bca());
+			SetText((string)((StringNode)a).Value());
 			break;
 		}
 		return this;

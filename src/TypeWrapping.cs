@@ -46,15 +46,15 @@ internal static class TypeWrapping
 		case TypeCode.SByte:
 			return new SByteVariant();
 		case TypeCode.Char:
-			return new CharValue2();
+			return new CharValue();
 		case TypeCode.Int16:
-			return new Counter16();
+			return new Int16Value();
 		case TypeCode.UInt16:
 			return new UInt16Value();
 		case TypeCode.Int32:
-			return new IXxSource();
+			return new Int32Value();
 		case TypeCode.UInt32:
-			return new DoubleValue2();
+			return new UInt32Value();
 		case TypeCode.Int64:
 			return new Int64Node();
 		case TypeCode.Single:
@@ -66,7 +66,7 @@ internal static class TypeWrapping
 		}
 		if (type == typeof(IntPtr))
 		{
-			return new IXzSource();
+			return new IntPtrValue();
 		}
 		if (type == typeof(UIntPtr))
 		{

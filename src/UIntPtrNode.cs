@@ -52,18 +52,18 @@ internal sealed class UIntPtrNode : TypedValue
                 NativeValue(((UIntPtrNode)other).NativeValue());
                 break;
             case ValueKind.Byte:
-                NativeValue((UIntPtr)(uint)((ByteNode)other).gg());
+                NativeValue((UIntPtr)(uint)((ByteNode)other).Value());
                 break;
             case ValueKind.Int32:
                 // A negative int sign-extends through ulong, e.g. -1 becomes 0xFFFFFFFFFFFFFFFF,
                 // which a 32-bit process rejects with OverflowException.
-                NativeValue((UIntPtr)(ulong)((IXxSource)other).xx());
+                NativeValue((UIntPtr)(ulong)((Int32Value)other).Value());
                 break;
             case ValueKind.UInt16:
                 NativeValue((UIntPtr)(uint)((UInt16Value)other).GetValue());
                 break;
             case ValueKind.UInt32:
-                NativeValue((UIntPtr)((DoubleValue2)other).axa());
+                NativeValue((UIntPtr)((UInt32Value)other).Value());
                 break;
             case ValueKind.Int64:
                 // A negative long wraps through ulong in the same way before the native-size
@@ -71,22 +71,22 @@ internal sealed class UIntPtrNode : TypedValue
                 NativeValue((UIntPtr)(ulong)((Int64Node)other).NumericValue());
                 break;
             case ValueKind.Char:
-                NativeValue((UIntPtr)((CharValue2)other).go());
+                NativeValue((UIntPtr)((CharValue)other).Value());
                 break;
             case ValueKind.String:
-                NativeValue(new UIntPtr(Convert.ToUInt64(((StringNode)other).bca())));
+                NativeValue(new UIntPtr(Convert.ToUInt64(((StringNode)other).Value())));
                 break;
             case ValueKind.Single:
                 // The fraction is dropped on the way to ulong, so 3.7 becomes 3.
-                NativeValue((UIntPtr)(ulong)((FloatValue)other).awy());
+                NativeValue((UIntPtr)(ulong)((FloatValue)other).Value());
                 break;
             case ValueKind.Double:
-                NativeValue((UIntPtr)(ulong)((DoubleValue)other).atk());
+                NativeValue((UIntPtr)(ulong)((DoubleValue)other).Value());
                 break;
             case ValueKind.Enum:
                 // Convert.ToUInt64 throws OverflowException for an enum member with a negative
                 // value.
-                NativeValue(new UIntPtr(Convert.ToUInt64((object)((EnumHolder)other).ady())));
+                NativeValue(new UIntPtr(Convert.ToUInt64((object)((EnumHolder)other).Value())));
                 break;
             default:
                 // Kinds with no case here, such as Boolean, Int16 and IntPtr, throw instead of

@@ -14,8 +14,8 @@ internal sealed partial class ReflectionInterpreter
 		// result is pushed as the integer 1 or 0, not as a boolean.
 		TypedValue right = this.Pop();
 		TypedValue left = this.Pop();
-		IXxSource result = new IXxSource();
-		result.xx(this.IsGreater(left, right) ? 1 : 0);
+		Int32Value result = new Int32Value();
+		result.Value(this.IsGreater(left, right) ? 1 : 0);
 		this.Push(result);
 	}
 
@@ -57,10 +57,10 @@ internal sealed partial class ReflectionInterpreter
 		switch (value.Kind())
 		{
 		case ValueKind.Double:
-			result = checkOverflow ? checked((short)((DoubleValue)value).atk()) : (short)((DoubleValue)value).atk();
+			result = checkOverflow ? checked((short)((DoubleValue)value).Value()) : (short)((DoubleValue)value).Value();
 			break;
 		case ValueKind.Int32:
-			result = checkOverflow ? checked((short)((IXxSource)value).xx()) : (short)((IXxSource)value).xx();
+			result = checkOverflow ? checked((short)((Int32Value)value).Value()) : (short)((Int32Value)value).Value();
 			break;
 		case ValueKind.Int64:
 			// Unchecked narrowing keeps only the low 16 bits. For example, 40000 becomes -25536.
@@ -70,13 +70,13 @@ internal sealed partial class ReflectionInterpreter
 		case ValueKind.Enum:
 			// Enum values go through ulong first. A negative signed enum member therefore throws
 			// in ToUInt64, even on the unchecked path.
-			result = checkOverflow ? checked((short)Convert.ToUInt64(((EnumHolder)value).ady())) : (short)Convert.ToUInt64(((EnumHolder)value).ady());
+			result = checkOverflow ? checked((short)Convert.ToUInt64(((EnumHolder)value).Value())) : (short)Convert.ToUInt64(((EnumHolder)value).Value());
 			break;
 		default:
 			throw new InvalidOperationException();
 		}
-		IXxSource converted = new IXxSource();
-		converted.xx((int)result);
+		Int32Value converted = new Int32Value();
+		converted.Value((int)result);
 		this.Push(converted);
 	}
 
@@ -132,15 +132,15 @@ internal sealed partial class ReflectionInterpreter
 			{
 				// C# masks the shift count: the low 5 bits for int and the low 6 bits for long. So
 				// 1 << 33 on an int gives 2, not 0.
-				int result = ((IXxSource)value).xx() << ((IXxSource)shift).xx();
-				IXxSource shifted = new IXxSource();
-				shifted.xx(result);
+				int result = ((Int32Value)value).Value() << ((Int32Value)shift).Value();
+				Int32Value shifted = new Int32Value();
+				shifted.Value(result);
 				return shifted;
 			}
 			if (shift.Kind() == ValueKind.Enum)
 			{
-				IXxSource amount = new IXxSource();
-				amount.xx(Convert.ToInt32(shift.BoxedValue()));
+				Int32Value amount = new Int32Value();
+				amount.Value(Convert.ToInt32(shift.BoxedValue()));
 				return this.ShiftLeft(value, amount);
 			}
 		}
@@ -148,15 +148,15 @@ internal sealed partial class ReflectionInterpreter
 		{
 			if (shift.Kind() == ValueKind.Int32)
 			{
-				long result = ((Int64Node)value).NumericValue() << ((IXxSource)shift).xx();
+				long result = ((Int64Node)value).NumericValue() << ((Int32Value)shift).Value();
 				Int64Node shifted = new Int64Node();
 				shifted.NumericValue(result);
 				return shifted;
 			}
 			if (shift.Kind() == ValueKind.Enum)
 			{
-				IXxSource amount = new IXxSource();
-				amount.xx(Convert.ToInt32(shift.BoxedValue()));
+				Int32Value amount = new Int32Value();
+				amount.Value(Convert.ToInt32(shift.BoxedValue()));
 				return this.ShiftLeft(value, amount);
 			}
 		}
@@ -171,8 +171,8 @@ internal sealed partial class ReflectionInterpreter
 				wide.NumericValue(Convert.ToInt64(value.BoxedValue()));
 				return this.ShiftLeft(wide, shift);
 			}
-			IXxSource narrow = new IXxSource();
-			narrow.xx(Convert.ToInt32(value.BoxedValue()));
+			Int32Value narrow = new Int32Value();
+			narrow.Value(Convert.ToInt32(value.BoxedValue()));
 			return this.ShiftLeft(narrow, shift);
 		}
 		throw new InvalidOperationException();
@@ -247,7 +247,7 @@ internal sealed partial class ReflectionInterpreter
 	private void StoreField(TypedValue operand)
 	{
 		object owner;
-		int token = ((IXxSource)operand).xx();
+		int token = ((Int32Value)operand).Value();
 		FieldInfo field = this.ResolveField(token);
 		// The value is popped before the target, because the target was pushed first.
 		TypedValue value = this.Pop();
@@ -285,8 +285,8 @@ internal sealed partial class ReflectionInterpreter
 
 	private void PushConstantFour(TypedValue operand)
 	{
-		IXxSource value = new IXxSource();
-		value.xx(4);
+		Int32Value value = new Int32Value();
+		value.Value(4);
 		this.Push(value);
 	}
 
@@ -328,8 +328,8 @@ internal sealed partial class ReflectionInterpreter
 	/// </summary>
 	private void CallWithPendingArguments(TypedValue operand)
 	{
-		IXxSource token = (IXxSource)operand;
-		MethodBase method = this.ResolveMethod(token.xx());
+		Int32Value token = (Int32Value)operand;
+		MethodBase method = this.ResolveMethod(token.Value());
 		foreach (TypedValue argument in this.pendingArguments)
 		{
 			this.Push(argument);
@@ -339,8 +339,8 @@ internal sealed partial class ReflectionInterpreter
 
 	private void CallMethod(TypedValue operand)
 	{
-		IXxSource token = (IXxSource)operand;
-		MethodBase method = this.ResolveMethod(token.xx());
+		Int32Value token = (Int32Value)operand;
+		MethodBase method = this.ResolveMethod(token.Value());
 		this.InvokeMethod(method, false);
 	}
 
@@ -351,24 +351,24 @@ internal sealed partial class ReflectionInterpreter
 		switch (value.Kind())
 		{
 		case ValueKind.Double:
-			result = checked((byte)((DoubleValue)value).atk());
+			result = checked((byte)((DoubleValue)value).Value());
 			break;
 		case ValueKind.Int32:
 			// Under checked, a negative Int32 already throws when cast to uint. Only the range 0
 			// to 255 succeeds; for example, 256 also throws.
-			result = checked((byte)(uint)((IXxSource)value).xx());
+			result = checked((byte)(uint)((Int32Value)value).Value());
 			break;
 		case ValueKind.Int64:
 			result = checked((byte)(ulong)((Int64Node)value).NumericValue());
 			break;
 		case ValueKind.Enum:
-			result = checked((byte)Convert.ToUInt64(((EnumHolder)value).ady()));
+			result = checked((byte)Convert.ToUInt64(((EnumHolder)value).Value()));
 			break;
 		default:
 			throw new InvalidOperationException();
 		}
-		IXxSource converted = new IXxSource();
-		converted.xx((int)result);
+		Int32Value converted = new Int32Value();
+		converted.Value((int)result);
 		this.Push(converted);
 	}
 
@@ -436,7 +436,7 @@ internal sealed partial class ReflectionInterpreter
 
 	private void HandleTypeToken(TypedValue operand)
 	{
-		int token = ((IXxSource)operand).xx();
+		int token = ((Int32Value)operand).Value();
 		Type type = this.ResolveType(token);
 		this.NewArray(type);
 	}
@@ -508,12 +508,12 @@ internal sealed partial class ReflectionInterpreter
 		switch (value.Kind())
 		{
 		case ValueKind.Double:
-			result = checked((long)((DoubleValue)value).atk());
+			result = checked((long)((DoubleValue)value).Value());
 			break;
 		case ValueKind.Int32:
 			// Checked casting of a negative Int32 to uint throws, so only non-negative inputs
 			// succeed here.
-			result = checked((uint)((IXxSource)value).xx());
+			result = checked((uint)((Int32Value)value).Value());
 			break;
 		case ValueKind.Int64:
 			// Under checked, a negative Int64 throws when cast to ulong. Values above
@@ -521,7 +521,7 @@ internal sealed partial class ReflectionInterpreter
 			result = checked((long)(ulong)((Int64Node)value).NumericValue());
 			break;
 		case ValueKind.Enum:
-			result = checked((long)Convert.ToUInt64(((EnumHolder)value).ady()));
+			result = checked((long)Convert.ToUInt64(((EnumHolder)value).Value()));
 			break;
 		default:
 			throw new InvalidOperationException();

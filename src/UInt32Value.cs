@@ -1,27 +1,27 @@
 using System;
 
-internal sealed class DoubleValue2 : TypedValue
+internal sealed class UInt32Value : TypedValue
 {
 	private uint value;
 
-	public uint axa()
+	public uint Value()
 	{
 		return this.value;
 	}
 
-	public void axa(uint value)
+	public void Value(uint value)
 	{
 		this.value = value;
 	}
 
 	public override object BoxedValue()
 	{
-		return this.axa();
+		return this.Value();
 	}
 
 	public override void SetValue(object value)
 	{
-		this.axa(Convert.ToUInt32(value));
+		this.Value(Convert.ToUInt32(value));
 	}
 
 	public override ValueKind Kind()

@@ -1,31 +1,31 @@
 using System;
 
-internal sealed class IXxSource : TypedValue
+internal sealed class Int16Value : TypedValue
 {
-	private int value;
+	private short value;
 
-	public int xx()
+	public short Value()
 	{
 		return this.value;
 	}
 
-	public void xx(int value)
+	public void Value(short value)
 	{
 		this.value = value;
 	}
 
 	public override object BoxedValue()
 	{
-		return this.xx();
+		return this.Value();
 	}
 
 	public override void SetValue(object value)
 	{
-		this.xx(Convert.ToInt32(value));
+		this.Value(Convert.ToInt16(value));
 	}
 
 	public override ValueKind Kind()
 	{
-		return ValueKind.Int32;
+		return ValueKind.Int16;
 	}
 }

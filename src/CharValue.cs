@@ -1,27 +1,27 @@
 using System;
 
-internal sealed class CharValue2 : TypedValue
+internal sealed class CharValue : TypedValue
 {
 	private char value;
 
-	public char go()
+	public char Value()
 	{
 		return this.value;
 	}
 
-	public void go(char value)
+	public void Value(char value)
 	{
 		this.value = value;
 	}
 
 	public override object BoxedValue()
 	{
-		return this.go();
+		return this.Value();
 	}
 
 	public override void SetValue(object value)
 	{
-		this.go(Convert.ToChar(value));
+		this.Value(Convert.ToChar(value));
 	}
 
 	public override ValueKind Kind()

@@ -1,27 +1,27 @@
 using System;
 
-internal sealed class IXzSource : TypedValue
+internal sealed class IntPtrValue : TypedValue
 {
 	private IntPtr value;
 
-	public IntPtr xz()
+	public IntPtr Value()
 	{
 		return this.value;
 	}
 
-	public void xz(IntPtr value)
+	public void Value(IntPtr value)
 	{
 		this.value = value;
 	}
 
 	public override object BoxedValue()
 	{
-		return this.xz();
+		return this.Value();
 	}
 
 	public override void SetValue(object value)
 	{
-		this.xz(value is IntPtr ? (IntPtr)value : new IntPtr(Convert.ToInt64(value)));
+		this.Value(value is IntPtr ? (IntPtr)value : new IntPtr(Convert.ToInt64(value)));
 	}
 
 	public override ValueKind Kind()

@@ -1,31 +1,31 @@
 using System;
 
-internal sealed class Counter16 : TypedValue
+internal sealed class Int32Value : TypedValue
 {
-	private short value;
+	private int value;
 
-	public short Level()
+	public int Value()
 	{
 		return this.value;
 	}
 
-	public void Level(short value)
+	public void Value(int value)
 	{
 		this.value = value;
 	}
 
 	public override object BoxedValue()
 	{
-		return this.Level();
+		return this.Value();
 	}
 
 	public override void SetValue(object value)
 	{
-		this.Level(Convert.ToInt16(value));
+		this.Value(Convert.ToInt32(value));
 	}
 
 	public override ValueKind Kind()
 	{
-		return ValueKind.Int16;
+		return ValueKind.Int32;
 	}
 }
