@@ -48,12 +48,12 @@ internal sealed class ArrayItem : ContainerBase
 	}
 
 	/// <summary>
-	/// Only another array element can be copied in; any other kind throws, but the name is already
-	/// taken from the source.
+	/// Only another array element can be copied in; any other kind throws, but the declared type is
+	/// already taken from the source.
 	/// </summary>
 	public override TypedValue Combine(TypedValue a)
 	{
-		ge(a.ge());
+		DeclaredType(a.DeclaredType());
 		ValueKind kind = a.Kind();
 		if (kind == ValueKind.ArrayElement)
 		{
@@ -72,7 +72,7 @@ internal sealed class ArrayItem : ContainerBase
 		item.SetTarget(target);
 		item.SetIndex(index);
 		item.SetOwner(GetOwner());
-		item.ge(ge());
+		item.DeclaredType(DeclaredType());
 		return item;
 	}
 

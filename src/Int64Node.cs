@@ -50,10 +50,10 @@ internal sealed class Int64Node : TypedValue
 
     public override TypedValue Copy()
     {
-        // The copy keeps both the number and the name.
+        // The copy keeps both the number and the declared type.
         Int64Node copy = new Int64Node();
         copy.NumericValue(this.value);
-        copy.ge(ge());
+        copy.DeclaredType(DeclaredType());
         return copy;
     }
 
@@ -64,9 +64,9 @@ internal sealed class Int64Node : TypedValue
 
     public override TypedValue Combine(TypedValue other)
     {
-        // The name is taken before the switch, so it changes even when the kind is unsupported and
-        // the method throws.
-        ge(other.ge());
+        // The declared type is taken before the switch, so it changes even when the kind is unsupported
+        // and the method throws.
+        DeclaredType(other.DeclaredType());
         switch (other.Kind())
         {
             case ValueKind.Boolean:

@@ -30,7 +30,7 @@ internal sealed class ObjectValue : TypedValue
 
     public override TypedValue Combine(TypedValue Value)
     {
-        ge(Value.ge());
+        DeclaredType(Value.DeclaredType());
         switch (Value.Kind())
         {
             default:
@@ -78,7 +78,7 @@ internal sealed class ObjectValue : TypedValue
     public override TypedValue Copy()
     {
         ObjectValue cd = new ObjectValue(_value);
-        cd.ge(ge());
+        cd.DeclaredType(DeclaredType());
         return cd;
     }
 

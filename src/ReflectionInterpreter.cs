@@ -311,7 +311,7 @@ internal sealed partial class ReflectionInterpreter
 		{
 			return link.Inner();
 		}
-		return TypeWrapping.CreateWrapper(reference.BoxedValue(), reference.ge());
+		return TypeWrapping.CreateWrapper(reference.BoxedValue(), reference.DeclaredType());
 	}
 
 	/// <summary>

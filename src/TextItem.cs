@@ -34,12 +34,12 @@ internal sealed class TextItem : TypedValue
 	}
 
 	/// <summary>
-	/// Takes text from either a Text or a String value; the name is set before the kind check, so
-	/// it changes even when this throws.
+	/// Takes text from either a Text or a String value; the declared type is set before the kind
+	/// check, so it changes even when this throws.
 	/// </summary>
 	public override TypedValue Combine(TypedValue a)
 	{
-		ge(a.ge());
+		DeclaredType(a.DeclaredType());
 		switch (a.Kind())
 		{
 		default:
@@ -58,7 +58,7 @@ internal sealed class TextItem : TypedValue
 	{
 		TextItem item = new TextItem();
 		item.SetText(this.text);
-		item.ge(this.ge());
+		item.DeclaredType(this.DeclaredType());
 		return item;
 	}
 }

@@ -31,7 +31,7 @@ internal static class TypeWrapping
 			}
 			wrapper.SetValue(value);
 		}
-		wrapper.ge(type);
+		wrapper.DeclaredType(type);
 		return wrapper;
 	}
 

@@ -8,12 +8,12 @@ internal abstract class TypedValue
 {
 	private Type type;
 
-	public Type ge()
+	public Type DeclaredType()
 	{
 		return this.type;
 	}
 
-	public void ge(Type type)
+	public void DeclaredType(Type type)
 	{
 		this.type = type;
 	}
@@ -39,7 +39,7 @@ internal abstract class TypedValue
 	/// </summary>
 	public virtual TypedValue Combine(TypedValue other)
 	{
-		this.ge(other.ge());
+		this.DeclaredType(other.DeclaredType());
 		this.SetValue(other.BoxedValue());
 		return this;
 	}

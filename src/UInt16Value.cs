@@ -26,7 +26,7 @@ internal sealed class UInt16Value : TypedValue
     {
         UInt16Value cd = new UInt16Value();
         cd.SetValue(_val);
-        cd.ge(ge());
+        cd.DeclaredType(DeclaredType());
         return cd;
     }
 
@@ -34,7 +34,7 @@ internal sealed class UInt16Value : TypedValue
 
     public override TypedValue Combine(TypedValue Value)
     {
-        ge(Value.ge());
+        DeclaredType(Value.DeclaredType());
         switch (Value.Kind())
         {
             default:

@@ -21,7 +21,7 @@ internal sealed class UIntPtrNode : TypedValue
     {
         UIntPtrNode copy = new UIntPtrNode();
         copy.NativeValue(this.value);
-        copy.ge(ge());
+        copy.DeclaredType(DeclaredType());
         return copy;
     }
 
@@ -44,8 +44,8 @@ internal sealed class UIntPtrNode : TypedValue
 
     public override TypedValue Combine(TypedValue other)
     {
-        // The name is copied first, so a throwing conversion below still leaves the new name.
-        ge(other.ge());
+        // The declared type is copied first, so a throwing conversion below still leaves the new one.
+        DeclaredType(other.DeclaredType());
         switch (other.Kind())
         {
             case ValueKind.UIntPtr:

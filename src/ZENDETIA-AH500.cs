@@ -187,7 +187,7 @@ internal sealed partial class ReflectionInterpreter
 		{
 			return true;
 		}
-		Type type = value.ge() ?? value.BoxedValue().GetType();
+		Type type = value.DeclaredType() ?? value.BoxedValue().GetType();
 		if (type == targetType || targetType.IsAssignableFrom(type))
 		{
 			return true;

@@ -11,7 +11,7 @@ public class ValueTests
 	private static TypedValue Wrap(object value)
 	{
 		TypedValue wrapper = TypeWrapping.CreateWrapper(value, null);
-		wrapper.ge(typeof(ValueTests));
+		wrapper.DeclaredType(typeof(ValueTests));
 		return wrapper;
 	}
 
@@ -28,11 +28,11 @@ public class ValueTests
 		Assert.Equal(1L, node.Combine(Wrap(true)).BoxedValue());
 		Assert.Equal(12L, node.Combine(Wrap("12")).BoxedValue());
 		Assert.Equal(-1L, node.Combine(Wrap(DayOfWeek.Monday - 2)).BoxedValue());
-		Assert.Equal(typeof(ValueTests), node.Copy().ge());
+		Assert.Equal(typeof(ValueTests), node.Copy().DeclaredType());
 		Int64Node other = new Int64Node();
 		Assert.Throws<FormatException>(() => other.Combine(Wrap("abc")));
 		Assert.Throws<ArgumentOutOfRangeException>(() => other.Combine(Wrap(new object())));
-		Assert.Equal(typeof(ValueTests), other.ge());
+		Assert.Equal(typeof(ValueTests), other.DeclaredType());
 	}
 
 	[Fact]
@@ -62,7 +62,7 @@ public class ValueTests
 		}
 		Assert.Throws<ArgumentOutOfRangeException>(() => node.Combine(Wrap(true)));
 		Assert.Throws<OverflowException>(() => node.Combine(Wrap(DayOfWeek.Sunday - 1)));
-		Assert.Equal(typeof(ValueTests), node.Copy().ge());
+		Assert.Equal(typeof(ValueTests), node.Copy().DeclaredType());
 	}
 
 	[Fact]
@@ -90,7 +90,7 @@ public class ValueTests
 		Assert.Same(box, value.GetContent());
 		Assert.Equal(5, ((Point)box).X);
 		Assert.Throws<ArgumentException>(() => value.Combine(Wrap("text")));
-		Assert.Equal(typeof(ValueTests), value.Copy().ge());
+		Assert.Equal(typeof(ValueTests), value.Copy().DeclaredType());
 	}
 
 	[Fact]
@@ -110,7 +110,7 @@ public class ValueTests
 		Assert.False(other.IsSameAs(item));
 		Assert.Throws<InvalidCastException>(() => item.IsSameAs(new ComponentLink()));
 		Assert.Throws<ArgumentOutOfRangeException>(() => other.Combine(Wrap(1)));
-		Assert.Equal(typeof(ValueTests), other.ge());
+		Assert.Equal(typeof(ValueTests), other.DeclaredType());
 		item.SetIndex(3);
 		Assert.Throws<IndexOutOfRangeException>(() => item.BoxedValue());
 	}
