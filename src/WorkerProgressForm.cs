@@ -160,14 +160,14 @@ public sealed partial class WorkerProgressForm : Form
     private sealed class StatusEventArgs : EventArgs
     {
         private string _message;
-        private ek _state;
+        private ContinueReason _state;
 
-        public StatusEventArgs(string message, ek state)
+        public StatusEventArgs(string message, ContinueReason state)
         {
             Initialize(message, state);
         }
 
-        private void Initialize(string message, ek state)
+        private void Initialize(string message, ContinueReason state)
         {
             ResourceLoader.aqo().bwp(ResourceLoader.aqp(), "J]Ee3NK'![", new object[] { this, message, state });
         }
@@ -177,7 +177,7 @@ public sealed partial class WorkerProgressForm : Form
         #region Routines
 
         [Routine("J]Ee3NK'![")]
-        private void InitializeRoutine(string message, ek state)
+        private void InitializeRoutine(string message, ContinueReason state)
         {
             this._message = message;
             this._state = state;
@@ -314,15 +314,15 @@ public sealed partial class WorkerProgressForm : Form
         StatusEventArgs status = null;
         if (this._config == null)
         {
-            status = new StatusEventArgs("设备配置已擦除。仍要加载固件吗？", ek.Erased);
+            status = new StatusEventArgs("设备配置已擦除。仍要加载固件吗？", ContinueReason.Erased);
         }
         else if (!ResourceLookup.Contains(this._config.Model))
         {
-            status = new StatusEventArgs("设备型号不在型号目录中。仍要加载固件吗？", ek.UnknownModel);
+            status = new StatusEventArgs("设备型号不在型号目录中。仍要加载固件吗？", ContinueReason.UnknownModel);
         }
         else if (this._config.FrimwareVersion >= this._imageVersion)
         {
-            status = new StatusEventArgs(string.Format("设备固件版本 {0} 不低于 {1}。仍要加载固件吗？", this._config.FrimwareVersion, this._imageVersion), ek.NotOlder);
+            status = new StatusEventArgs(string.Format("设备固件版本 {0} 不低于 {1}。仍要加载固件吗？", this._config.FrimwareVersion, this._imageVersion), ContinueReason.NotOlder);
         }
         return status == null || this._callers.Call(this, status);
     }

@@ -2,7 +2,7 @@
 /// Why the firmware dialog asks whether to go on: the device's record is erased, names a model
 /// the catalogue lacks, or holds a version not older than the image's.
 /// </summary>
-internal enum ek
+internal enum ContinueReason
 {
 	Erased,
 	UnknownModel,
