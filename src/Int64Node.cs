@@ -71,34 +71,34 @@ internal sealed class Int64Node : TypedValue
         {
             case ValueKind.Boolean:
                 // A boolean becomes 0 or 1.
-                NumericValue((long)Convert.ToByte(((BoolValue)other).Value()));
+                NumericValue(Convert.ToByte(((BoolValue)other).Value()));
                 break;
             case ValueKind.Byte:
-                NumericValue((long)((ByteNode)other).Value());
+                NumericValue(((ByteNode)other).Value());
                 break;
             case ValueKind.Int16:
-                NumericValue((long)((Int16Value)other).Value());
+                NumericValue(((Int16Value)other).Value());
                 break;
             case ValueKind.Int32:
-                NumericValue((long)((Int32Value)other).Value());
+                NumericValue(((Int32Value)other).Value());
                 break;
             case ValueKind.SByte:
-                NumericValue((long)((SByteVariant)other).Value());
+                NumericValue(((SByteVariant)other).Value());
                 break;
             case ValueKind.UInt16:
-                NumericValue((long)((UInt16Value)other).GetValue());
+                NumericValue(((UInt16Value)other).GetValue());
                 break;
             case ValueKind.UInt32:
-                NumericValue((long)((UInt32Value)other).Value());
+                NumericValue(((UInt32Value)other).Value());
                 break;
             case ValueKind.Int64:
                 NumericValue(((Int64Node)other).NumericValue());
                 break;
             case ValueKind.Char:
-                NumericValue((long)((CharValue)other).Value());
+                NumericValue(((CharValue)other).Value());
                 break;
             case ValueKind.Enum:
-                NumericValue(Convert.ToInt64((object)((EnumHolder)other).Value()));
+                NumericValue(Convert.ToInt64(((EnumHolder)other).Value()));
                 break;
             case ValueKind.String:
                 // The string is parsed as a number; text that is not numeric throws
@@ -106,7 +106,7 @@ internal sealed class Int64Node : TypedValue
                 NumericValue(Convert.ToInt64(((StringNode)other).Value()));
                 break;
             case ValueKind.IntPtr:
-                NumericValue((long)(IntPtr)((IntPtrValue)other).Value());
+                NumericValue((long)((IntPtrValue)other).Value());
                 break;
             case ValueKind.UIntPtr:
                 NumericValue((long)(ulong)((UIntPtrNode)other).NativeValue());

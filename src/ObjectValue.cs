@@ -39,7 +39,7 @@ internal sealed class ObjectValue : TypedValue
             {
                 if (GetContent() != null)
                 {
-                    Object a = ((ObjectValue)(Object)Value).GetContent();
+                    Object a = ((ObjectValue)Value).GetContent();
                     Type t = GetContent().GetType();
 
                     if (a != null)
@@ -61,12 +61,12 @@ internal sealed class ObjectValue : TypedValue
                         SetContent(a);
                 }
                 else
-                    SetContent(((ObjectValue)(Object)Value).GetContent());
+                    SetContent(((ObjectValue)Value).GetContent());
                 break;
             }
             case ValueKind.String:
             {
-                Object a = ((StringNode)((Object)Value)).Value();
+                Object a = ((StringNode)Value).Value();
 
                 SetContent(a);
                 break;

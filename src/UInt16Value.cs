@@ -39,21 +39,21 @@ internal sealed class UInt16Value : TypedValue
         {
             default:
                 throw new ArgumentOutOfRangeException();
-            case ValueKind.Boolean: SetValue(Convert.ToByte(((BoolValue)(object)Value).Value())); break;
-            case ValueKind.Byte: SetValue((UInt16)((ByteNode)(object)Value).Value()); break;
-            case ValueKind.Int16: SetValue((UInt16)((Int16Value)(object)Value).Value()); break;
-            case ValueKind.Int32: SetValue((UInt16)((Int32Value)(object)Value).Value()); break;
-            case ValueKind.SByte: SetValue((UInt16)((SByteVariant)(object)Value).Value()); break;
-            case ValueKind.UInt16: SetValue(((UInt16Value)(object)Value).GetValue()); break;
-            case ValueKind.UInt32: SetValue((UInt16)((UInt32Value)(object)Value).Value()); break;
-            case ValueKind.Int64: SetValue((UInt16)((Int64Node)(object)Value).NumericValue()); break;
-            case ValueKind.Char: SetValue((UInt16)((CharValue)(object)Value).Value()); break;
-            case ValueKind.Enum: SetValue(Convert.ToUInt16(((EnumHolder)(object)Value).Value())); break;
-            case ValueKind.String: SetValue(Convert.ToUInt16(((StringNode)(object)Value).Value())); break;
-            case ValueKind.IntPtr: SetValue((UInt16)((IntPtr)((IntPtrValue)(object)Value).Value()).ToInt32()); break;
-            case ValueKind.UIntPtr: SetValue((UInt16)((UIntPtr)((UIntPtrNode)(object)Value).NativeValue()).ToUInt32()); break;
-            case ValueKind.Single: SetValue((UInt16)((FloatValue)(object)Value).Value()); break;
-            case ValueKind.Double: SetValue((UInt16)((DoubleValue)(object)Value).Value()); break;
+            case ValueKind.Boolean: SetValue(Convert.ToByte(((BoolValue)Value).Value())); break;
+            case ValueKind.Byte: SetValue((UInt16)((ByteNode)Value).Value()); break;
+            case ValueKind.Int16: SetValue((UInt16)((Int16Value)Value).Value()); break;
+            case ValueKind.Int32: SetValue((UInt16)((Int32Value)Value).Value()); break;
+            case ValueKind.SByte: SetValue((UInt16)((SByteVariant)Value).Value()); break;
+            case ValueKind.UInt16: SetValue(((UInt16Value)Value).GetValue()); break;
+            case ValueKind.UInt32: SetValue((UInt16)((UInt32Value)Value).Value()); break;
+            case ValueKind.Int64: SetValue((UInt16)((Int64Node)Value).NumericValue()); break;
+            case ValueKind.Char: SetValue((UInt16)((CharValue)Value).Value()); break;
+            case ValueKind.Enum: SetValue(Convert.ToUInt16(((EnumHolder)Value).Value())); break;
+            case ValueKind.String: SetValue(Convert.ToUInt16(((StringNode)Value).Value())); break;
+            case ValueKind.IntPtr: SetValue((UInt16)((IntPtrValue)Value).Value().ToInt32()); break;
+            case ValueKind.UIntPtr: SetValue((UInt16)((UIntPtrNode)Value).NativeValue().ToUInt32()); break;
+            case ValueKind.Single: SetValue((UInt16)((FloatValue)Value).Value()); break;
+            case ValueKind.Double: SetValue((UInt16)((DoubleValue)Value).Value()); break;
         }
         return this;
     }

@@ -86,7 +86,7 @@ internal sealed class UIntPtrNode : TypedValue
             case ValueKind.Enum:
                 // Convert.ToUInt64 throws OverflowException for an enum member with a negative
                 // value.
-                NativeValue(new UIntPtr(Convert.ToUInt64((object)((EnumHolder)other).Value())));
+                NativeValue(new UIntPtr(Convert.ToUInt64(((EnumHolder)other).Value())));
                 break;
             default:
                 // Kinds with no case here, such as Boolean, Int16 and IntPtr, throw instead of

@@ -76,7 +76,7 @@ internal sealed partial class ReflectionInterpreter
 			throw new InvalidOperationException();
 		}
 		Int32Value converted = new Int32Value();
-		converted.Value((int)result);
+		converted.Value(result);
 		this.Push(converted);
 	}
 
@@ -368,7 +368,7 @@ internal sealed partial class ReflectionInterpreter
 			throw new InvalidOperationException();
 		}
 		Int32Value converted = new Int32Value();
-		converted.Value((int)result);
+		converted.Value(result);
 		this.Push(converted);
 	}
 
