@@ -51,41 +51,41 @@ internal sealed partial class ReflectionInterpreter
 	public ReflectionInterpreter()
 	{
 		// cgt: pops two values and pushes 1 when the left one is greater, else 0.
-		this.Register(OpCodes.Cgt.Value, Owner.None, this.HandleCompare);
-		this.Register(OpCodes.Ret.Value, Owner.None, this.HandleFinish);
+		this.Register(OpCodes.Cgt.Value, OperandKind.None, this.HandleCompare);
+		this.Register(OpCodes.Ret.Value, OperandKind.None, this.HandleFinish);
 		// throw: pops the exception object and throws it.
-		this.Register(OpCodes.Throw.Value, Owner.None, this.HandleObjectOperand);
-		this.Register(OpCodes.Stfld.Value, Owner.Token, this.StoreField);
+		this.Register(OpCodes.Throw.Value, OperandKind.None, this.HandleObjectOperand);
+		this.Register(OpCodes.Stfld.Value, OperandKind.Token, this.StoreField);
 		// mul: pops two values and pushes their product.
-		this.Register(OpCodes.Mul.Value, Owner.None, this.HandleBinaryOperation);
-		this.Register(OpCodes.Ldc_I4_4.Value, Owner.None, this.PushConstantFour);
-		this.Register(OpCodes.Stelem_I8.Value, Owner.None, this.StoreInt64Element);
-		this.Register(ReflectionInterpreter.CallWithPendingArgumentsCode, Owner.Token, this.CallWithPendingArguments);
-		this.Register(OpCodes.Call.Value, Owner.Token, this.CallMethod);
+		this.Register(OpCodes.Mul.Value, OperandKind.None, this.HandleBinaryOperation);
+		this.Register(OpCodes.Ldc_I4_4.Value, OperandKind.None, this.PushConstantFour);
+		this.Register(OpCodes.Stelem_I8.Value, OperandKind.None, this.StoreInt64Element);
+		this.Register(ReflectionInterpreter.CallWithPendingArgumentsCode, OperandKind.Token, this.CallWithPendingArguments);
+		this.Register(OpCodes.Call.Value, OperandKind.Token, this.CallMethod);
 		// conv.ovf.u1.un: the value is read as unsigned before it is narrowed.
-		this.Register(OpCodes.Conv_Ovf_U1_Un.Value, Owner.None, this.ConvertToByteChecked);
+		this.Register(OpCodes.Conv_Ovf_U1_Un.Value, OperandKind.None, this.ConvertToByteChecked);
 		// ldelem.i2: pops an index and an array and pushes the element as a short.
-		this.Register(OpCodes.Ldelem_I2.Value, Owner.None, this.HandleInt16);
-		this.Register(OpCodes.Stelem_I1.Value, Owner.None, this.StoreByteElement);
+		this.Register(OpCodes.Ldelem_I2.Value, OperandKind.None, this.HandleInt16);
+		this.Register(OpCodes.Stelem_I1.Value, OperandKind.None, this.StoreByteElement);
 		// newarr: pops a length and pushes a new array of the token's type.
-		this.Register(OpCodes.Newarr.Value, Owner.Token, this.HandleTypeToken);
-		this.Register(OpCodes.Ldind_I1.Value, Owner.None, this.LoadSByteIndirect);
+		this.Register(OpCodes.Newarr.Value, OperandKind.Token, this.HandleTypeToken);
+		this.Register(OpCodes.Ldind_I1.Value, OperandKind.None, this.LoadSByteIndirect);
 		// conv.ovf.i8.un: the value is read as unsigned before it is converted.
-		this.Register(OpCodes.Conv_Ovf_I8_Un.Value, Owner.None, this.ConvertToInt64Checked);
+		this.Register(OpCodes.Conv_Ovf_I8_Un.Value, OperandKind.None, this.ConvertToInt64Checked);
 		// ldc.i4: pushes its Int32 operand.
-		this.Register(OpCodes.Ldc_I4.Value, Owner.Int32, this.PushOperand);
+		this.Register(OpCodes.Ldc_I4.Value, OperandKind.Int32, this.PushOperand);
 		// div: pops two values and pushes the quotient.
-		this.Register(OpCodes.Div.Value, Owner.None, this.HandleDivide);
-		this.Register(OpCodes.Add.Value, Owner.None, operand => this.AddValues(false, false));
-		this.Register(OpCodes.Add_Ovf.Value, Owner.None, operand => this.AddValues(true, false));
-		this.Register(OpCodes.Add_Ovf_Un.Value, Owner.None, operand => this.AddValues(true, true));
-		this.Register(OpCodes.Sub.Value, Owner.None, operand => this.SubtractValues(false, false));
-		this.Register(OpCodes.Sub_Ovf.Value, Owner.None, operand => this.SubtractValues(true, false));
-		this.Register(OpCodes.Sub_Ovf_Un.Value, Owner.None, operand => this.SubtractValues(true, true));
-		this.Register(OpCodes.Conv_I2.Value, Owner.None, operand => this.ConvertToInt16(false));
-		this.Register(OpCodes.Conv_Ovf_I2.Value, Owner.None, operand => this.ConvertToInt16(true));
-		this.Register(OpCodes.Shl.Value, Owner.None, this.HandleShiftLeft);
-		this.Register(OpCodes.Castclass.Value, Owner.Token, this.HandleCastClass);
+		this.Register(OpCodes.Div.Value, OperandKind.None, this.HandleDivide);
+		this.Register(OpCodes.Add.Value, OperandKind.None, operand => this.AddValues(false, false));
+		this.Register(OpCodes.Add_Ovf.Value, OperandKind.None, operand => this.AddValues(true, false));
+		this.Register(OpCodes.Add_Ovf_Un.Value, OperandKind.None, operand => this.AddValues(true, true));
+		this.Register(OpCodes.Sub.Value, OperandKind.None, operand => this.SubtractValues(false, false));
+		this.Register(OpCodes.Sub_Ovf.Value, OperandKind.None, operand => this.SubtractValues(true, false));
+		this.Register(OpCodes.Sub_Ovf_Un.Value, OperandKind.None, operand => this.SubtractValues(true, true));
+		this.Register(OpCodes.Conv_I2.Value, OperandKind.None, operand => this.ConvertToInt16(false));
+		this.Register(OpCodes.Conv_Ovf_I2.Value, OperandKind.None, operand => this.ConvertToInt16(true));
+		this.Register(OpCodes.Shl.Value, OperandKind.None, this.HandleShiftLeft);
+		this.Register(OpCodes.Castclass.Value, OperandKind.Token, this.HandleCastClass);
 	}
 
 	/// <summary>
@@ -97,9 +97,9 @@ internal sealed partial class ReflectionInterpreter
 		this.Execute(stream, name, arguments);
 	}
 
-	private void Register(short code, Owner owner, ReflectionInterpreter.ValueAction callback)
+	private void Register(short code, OperandKind operandKind, ReflectionInterpreter.ValueAction callback)
 	{
-		this.handlers.Add(code, new ReflectionInterpreter.HandlerBinding(new TagKey(code, owner), callback));
+		this.handlers.Add(code, new ReflectionInterpreter.HandlerBinding(new TagKey(code, operandKind), callback));
 	}
 
 	#region Loading
@@ -247,9 +247,9 @@ internal sealed partial class ReflectionInterpreter
 		this.stack.Push(value);
 	}
 
-	private TypedValue ReadOperand(CodeReader reader, Owner owner)
+	private TypedValue ReadOperand(CodeReader reader, OperandKind operandKind)
 	{
-		if (owner == Owner.None)
+		if (operandKind == OperandKind.None)
 		{
 			return null;
 		}

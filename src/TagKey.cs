@@ -2,17 +2,17 @@ using System;
 
 internal sealed class TagKey
 {
-    private readonly Owner _owner;
+    private readonly OperandKind _operandKind;
 
     private int _key;
 
-    public TagKey(int key, Owner owner)
+    public TagKey(int key, OperandKind operandKind)
     {
         _key = key;
-        _owner = owner;
+        _operandKind = operandKind;
     }
 
-    public Owner GetOwner() { return _owner; }
+    public OperandKind GetOperandKind() { return _operandKind; }
 
     public int GetKey() { return _key; }
 

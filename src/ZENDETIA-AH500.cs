@@ -240,7 +240,7 @@ internal sealed partial class ReflectionInterpreter
 		{
 			throw new InvalidOperationException(ResourceStrings.GetString(-306396355));
 		}
-		binding.Callback(this.ReadOperand(this.codeReader, binding.Target.GetOwner()));
+		binding.Callback(this.ReadOperand(this.codeReader, binding.Target.GetOperandKind()));
 		this.codePosition = this.codeReader.CodeStream().RelativePosition();
 	}
 

@@ -41,12 +41,12 @@ public class RecordTests
 	[Fact]
 	public void TagKeysAreEqualByKey()
 	{
-		TagKey key = new TagKey(7, Owner.None);
-		TagKey same = new TagKey(7, Owner.Token);
+		TagKey key = new TagKey(7, OperandKind.None);
+		TagKey same = new TagKey(7, OperandKind.Token);
 		Assert.True(key == same);
 		Assert.True(key.Equals(same));
 		Assert.Equal(key.GetHashCode(), same.GetHashCode());
-		Assert.True(key != new TagKey(8, Owner.None));
+		Assert.True(key != new TagKey(8, OperandKind.None));
 		Assert.False(key == null);
 		Assert.True((TagKey)null == null);
 		Assert.False(key.Equals("7"));

@@ -1,7 +1,7 @@
 /// <summary>
 /// The kind of operand that follows an opcode in a routine's code.
 /// </summary>
-internal enum Owner
+internal enum OperandKind
 {
 	None,
 	Int32,
