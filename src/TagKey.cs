@@ -28,8 +28,7 @@ internal sealed class TagKey
 
     public bool IsEqualTo(TagKey obj)
     {
-        TagKey a = obj;
-        return !ReferenceEquals(a, null) && a._key == _key;
+        return !ReferenceEquals(obj, null) && obj._key == _key;
     }
 
     public static bool operator ==(TagKey a, TagKey b)
