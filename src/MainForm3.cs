@@ -5,11 +5,108 @@ using System.Reflection;
 using System.Windows.Forms;
 
 /// <summary>
-/// The about box's routines: product, version, copyright and company from the program's assembly
-/// attributes, the licence state, the description, and a link to the activation dialog.
+/// Every member passes itself, and any event arguments, to the interpreter. All form behaviour
+/// lives in the interpreted routines.
+/// They show the product, version, copyright and company from the program's assembly attributes,
+/// the licence state and the description, with a link to the activation dialog.
 /// </summary>
-public sealed partial class MainForm3
+public sealed partial class MainForm3 : Form
 {
+	public MainForm3()
+	{
+		this.InitializeComponent();
+	}
+
+	/// <summary>
+	/// The form instance is the only argument passed.
+	/// </summary>
+	private void RefreshContent()
+	{
+		ResourceLoader.aqo().bwp(ResourceLoader.aqp(), "cnp`CNK'![", new object[]
+		{
+			this
+		});
+	}
+
+	private void HandleFormLoad(object sender, EventArgs e)
+	{
+		ResourceLoader.aqo().bwp(ResourceLoader.aqp(), "i'NEaNK'![", new object[]
+		{
+			this,
+			sender,
+			e
+		});
+	}
+
+	private void HandleLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+	{
+		ResourceLoader.aqo().bwp(ResourceLoader.aqp(), "e6S&pNK'![", new object[]
+		{
+			this,
+			sender,
+			e
+		});
+	}
+
+	private void HandleButtonClick(object sender, EventArgs e)
+	{
+		ResourceLoader.aqo().bwp(ResourceLoader.aqp(), "01(YZNK'![", new object[]
+		{
+			this,
+			sender,
+			e
+		});
+	}
+
+	protected override void Dispose(bool disposing)
+	{
+		ResourceLoader.aqo().bwp(ResourceLoader.aqp(), "/mXHtNK'![", new object[]
+		{
+			this,
+			disposing
+		});
+	}
+
+	private void ApplyText()
+	{
+		ResourceLoader.aqo().bwp(ResourceLoader.aqp(), "$Sm^&NK'![", new object[]
+		{
+			this
+		});
+	}
+
+	private void InitializeComponent()
+	{
+		ResourceLoader.aqo().bwp(ResourceLoader.aqp(), "Pr4P^NK'![", new object[]
+		{
+			this
+		});
+	}
+
+	private string text;
+
+	private IContainer components;
+
+	private TableLayoutPanel tableLayoutPanel;
+
+	private Label label1;
+
+	private Label label2;
+
+	private Label label3;
+
+	private Label label4;
+
+	private Label label5;
+
+	private Label label6;
+
+	private Button button;
+
+	private LinkLabel linkLabel;
+
+	private RichTextBox richTextBox;
+
 	#region Routines
 
 	[Routine("Pr4P^NK'![")]
