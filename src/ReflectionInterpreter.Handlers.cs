@@ -220,7 +220,7 @@ internal sealed partial class ReflectionInterpreter
 		return false;
 	}
 
-	private void HandleObjectOperand(TypedValue operand)
+	private void HandleThrow(TypedValue operand)
 	{
 		TypedValue value = this.Pop();
 		this.Throw(value.BoxedValue());
@@ -274,7 +274,7 @@ internal sealed partial class ReflectionInterpreter
 		}
 	}
 
-	private void HandleBinaryOperation(TypedValue operand)
+	private void HandleMultiply(TypedValue operand)
 	{
 		TypedValue right = this.Pop();
 		TypedValue left = this.Pop();
@@ -370,7 +370,7 @@ internal sealed partial class ReflectionInterpreter
 		this.Push(converted);
 	}
 
-	private void HandleInt16(TypedValue operand)
+	private void LoadInt16Element(TypedValue operand)
 	{
 		this.LoadElement(typeof(short));
 	}
@@ -432,7 +432,7 @@ internal sealed partial class ReflectionInterpreter
 		return unsignedResult;
 	}
 
-	private void HandleTypeToken(TypedValue operand)
+	private void HandleNewArray(TypedValue operand)
 	{
 		int token = ((Int32Value)operand).Value();
 		Type type = this.ResolveType(token);

@@ -54,10 +54,10 @@ internal sealed partial class ReflectionInterpreter
 		this.Register(OpCodes.Cgt.Value, OperandKind.None, this.HandleCompare);
 		this.Register(OpCodes.Ret.Value, OperandKind.None, this.HandleFinish);
 		// throw: pops the exception object and throws it.
-		this.Register(OpCodes.Throw.Value, OperandKind.None, this.HandleObjectOperand);
+		this.Register(OpCodes.Throw.Value, OperandKind.None, this.HandleThrow);
 		this.Register(OpCodes.Stfld.Value, OperandKind.Token, this.StoreField);
 		// mul: pops two values and pushes their product.
-		this.Register(OpCodes.Mul.Value, OperandKind.None, this.HandleBinaryOperation);
+		this.Register(OpCodes.Mul.Value, OperandKind.None, this.HandleMultiply);
 		this.Register(OpCodes.Ldc_I4_4.Value, OperandKind.None, this.PushConstantFour);
 		this.Register(OpCodes.Stelem_I8.Value, OperandKind.None, this.StoreInt64Element);
 		this.Register(ReflectionInterpreter.CallWithPendingArgumentsCode, OperandKind.Token, this.CallWithPendingArguments);
@@ -65,10 +65,10 @@ internal sealed partial class ReflectionInterpreter
 		// conv.ovf.u1.un: the value is read as unsigned before it is narrowed.
 		this.Register(OpCodes.Conv_Ovf_U1_Un.Value, OperandKind.None, this.ConvertToByteChecked);
 		// ldelem.i2: pops an index and an array and pushes the element as a short.
-		this.Register(OpCodes.Ldelem_I2.Value, OperandKind.None, this.HandleInt16);
+		this.Register(OpCodes.Ldelem_I2.Value, OperandKind.None, this.LoadInt16Element);
 		this.Register(OpCodes.Stelem_I1.Value, OperandKind.None, this.StoreByteElement);
 		// newarr: pops a length and pushes a new array of the token's type.
-		this.Register(OpCodes.Newarr.Value, OperandKind.Token, this.HandleTypeToken);
+		this.Register(OpCodes.Newarr.Value, OperandKind.Token, this.HandleNewArray);
 		this.Register(OpCodes.Ldind_I1.Value, OperandKind.None, this.LoadSByteIndirect);
 		// conv.ovf.i8.un: the value is read as unsigned before it is converted.
 		this.Register(OpCodes.Conv_Ovf_I8_Un.Value, OperandKind.None, this.ConvertToInt64Checked);
@@ -412,7 +412,7 @@ internal sealed partial class ReflectionInterpreter
 
 	#endregion
 
-	#region Handlers joining the helpers
+	#region Arithmetic, shift and cast handlers
 
 	private void AddValues(bool checkOverflow, bool isUnsigned)
 	{
